@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using evrirex.Settings;
+
+namespace evrirex.FormUI
+{
+    /// <summary>
+    /// 悬浮窗
+    /// </summary>
+    public class FormPos : Form
+    {
+        //其他线程要求重新显示悬浮窗（四合一设备取消支付）
+        public static bool NeedShow { get; set; }
+
+        protected Label lb_title;
+        protected ContextMenuStrip menu;
+        private Point mouseOffset;
+        private bool dragging;
+        private Timer timer;
+
+        public FormPos()
+        {
+            this.Name = "FormPos";
+            this.Text = "收银助手";
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.ShowInTaskbar = false;
+            this.TopMost = true;
+            this.StartPosition = FormStartPosition.Manual;
+            this.Location = Local.FormStartLocation;
+            this.Size = new Size(150, 36);
+            this.BackColor = Color.FromArgb(49, 51, 53);
+
+            menu = new ContextMenuStrip();
+            menu.Items.Add("退出", null, (s, e) => Application.Exit()).Name = "menu_exit";
+
+            lb_title = new Label
+            {
+                Name = "lb_title",
+                Text = "收银助手",
+                ForeColor = Color.White,
+                Dock = DockStyle.Fill,
+                TextAlign = ContentAlignment.MiddleCenter,
+                ContextMenuStrip = menu,
+            };
+            lb_title.MouseDown += Title_MouseDown;
+            lb_title.MouseMove += Title_MouseMove;
+            lb_title.MouseUp += Title_MouseUp;
+            this.Controls.Add(lb_title);
+
+            timer = new Timer { Interval = 500 };
+            timer.Tick += Timer_Tick;
+            timer.Start();
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value && Local.FormPos_Visible);
+        }
+
+        private void Timer_Tick(object sender, EventArgs e)
+        {
+            if (NeedShow)
+            {
+                NeedShow = false;
+                this.Show();
+                this.Activate();
+            }
+        }
+
+        private void Title_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left)
+                return;
+            dragging = true;
+            mouseOffset = new Point(Control.MousePosition.X - this.Left, Control.MousePosition.Y - this.Top);
+        }
+
+        private void Title_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (dragging)
+                this.Location = new Point(Control.MousePosition.X - mouseOffset.X, Control.MousePosition.Y - mouseOffset.Y);
+        }
+
+        private void Title_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!dragging)
+                return;
+            dragging = false;
+            //记住拖动后的位置
+            Local.FormStartLocation = this.Location;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            timer.Stop();
+            base.OnFormClosed(e);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Keyboard
+{
+    /// <summary>
+    /// 全局键盘：快捷键与扫码枪
+    /// </summary>
+    public class KeyBoardClass
+    {
+        //扫码枪按键间隔（毫秒），小于此值视为扫码
+        public static int KeySplitTime = 40;
+    }
+}
