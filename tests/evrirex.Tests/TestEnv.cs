@@ -1,8 +1,11 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace evrirex.Tests
 {
-    // 测试用的本地数据库（测试目录下 evrirex.db）
+    // 测试用的本地数据库（测试目录下 evrirex.db）与界面辅助
     public static class TestEnv
     {
         private static bool inited;
@@ -13,6 +16,39 @@ namespace evrirex.Tests
             inited = true;
             SQLiteHelper.Open();
             SQLiteHelper.ExecteNonQueryText("create table if not exists config(name,value)", null);
+        }
+
+        // 控件的私有字段（设计器生成的控件）
+        public static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        // 调用私有方法（设计器接好的事件处理）
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // 处理消息直到条件成立或超时
+        public static bool WaitFor(Func<bool> done, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        // 最近一条自动关闭的提示
+        public static string LastTip()
+        {
+            string text = null;
+            foreach (Form f in Application.OpenForms)
+                if (f.Name == "MessageTip") text = f.Text;
+            return text;
         }
     }
 

@@ -32,6 +32,7 @@ namespace evrirex.FormUI
             this.BackColor = Color.FromArgb(49, 51, 53);
 
             menu = new ContextMenuStrip();
+            menu.Items.Add("设置", null, (s, e) => FormSettings.ShowSingle()).Name = "menu_settings";
             menu.Items.Add("退出", null, (s, e) => Application.Exit()).Name = "menu_exit";
 
             lb_title = new Label

@@ -9,5 +9,7 @@ namespace Keyboard
     {
         //扫码枪按键间隔（毫秒），小于此值视为扫码
         public static int KeySplitTime = 40;
+        //已注册的快捷键，键为 Keys（含修饰键）的值
+        public static Dictionary<int, HotKeyParrams> HotKeyCodes = new Dictionary<int, HotKeyParrams>();
     }
 }

@@ -1,4 +1,4 @@
-using Http;
+using evrirex.Http;
 using Keyboard;
 using evrirex.Settings;
 using System;
@@ -295,29 +295,29 @@ namespace evrirex.UControls
             // reassigned hotkey is no longer registered. A Key of 0 means none was stored.
             if (Settings.Local.HotKey_Pay_Keys.Key != 0)
             {
-                KeyBoardClass.HotKeyCodes.Remove((int)Settings.Local.HotKey_Pay_Keys.Key);
+                KeyBoardClass.HotKeyCodes.Remove((int)(Settings.Local.HotKey_Pay_Keys.Key | Settings.Local.HotKey_Pay_Keys.RealKeyModifier));
             }
             if (Settings.Local.HotKey_Refund_Keys.Key != 0)
             {
-                KeyBoardClass.HotKeyCodes.Remove((int)Settings.Local.HotKey_Refund_Keys.Key);
+                KeyBoardClass.HotKeyCodes.Remove((int)(Settings.Local.HotKey_Refund_Keys.Key | Settings.Local.HotKey_Refund_Keys.RealKeyModifier));
             }
             if (Settings.Local.HotKey_Record_Keys.Key != 0)
             {
-                KeyBoardClass.HotKeyCodes.Remove((int)Settings.Local.HotKey_Record_Keys.Key);
+                KeyBoardClass.HotKeyCodes.Remove((int)(Settings.Local.HotKey_Record_Keys.Key | Settings.Local.HotKey_Record_Keys.RealKeyModifier));
             }
             if (Settings.Local.HotKey_RecordDetail_Keys.Key != 0)
             {
-                KeyBoardClass.HotKeyCodes.Remove((int)Settings.Local.HotKey_RecordDetail_Keys.Key);
+                KeyBoardClass.HotKeyCodes.Remove((int)(Settings.Local.HotKey_RecordDetail_Keys.Key | Settings.Local.HotKey_RecordDetail_Keys.RealKeyModifier));
             }
             if (Center.MIS_Disabled)
             {
                 if (Settings.Local.HotKey_bank_Keys.Key != 0)
                 {
-                    KeyBoardClass.HotKeyCodes.Remove((int)Settings.Local.HotKey_bank_Keys.Key);
+                    KeyBoardClass.HotKeyCodes.Remove((int)(Settings.Local.HotKey_bank_Keys.Key | Settings.Local.HotKey_bank_Keys.RealKeyModifier));
                 }
                 if (Settings.Local.HotKey_mobile_Keys.Key != 0)
                 {
-                    KeyBoardClass.HotKeyCodes.Remove((int)Settings.Local.HotKey_mobile_Keys.Key);
+                    KeyBoardClass.HotKeyCodes.Remove((int)(Settings.Local.HotKey_mobile_Keys.Key | Settings.Local.HotKey_mobile_Keys.RealKeyModifier));
                 }
             }
             // When a hotkey is unticked, only its Enabled flag is saved. Its stored keys stay
