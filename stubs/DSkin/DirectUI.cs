@@ -19,7 +19,18 @@ namespace DSkin.DirectUI
                 if (isSelected == value) return;
                 isSelected = value;
                 IsSelectedChanged?.Invoke(this, EventArgs.Empty);
+                Invalidate();
             }
+        }
+
+        //画出边框（选中状态靠它显示）
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Borders.TopColor.A == 0)
+                return;
+            using (Pen pen = new Pen(Borders.TopColor, Math.Max(1, Borders.TopWidth)))
+                e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
         }
     }
 

@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
+using evrirex.Http;
+using Newtonsoft.Json.Linq;
 
 namespace evrirex.FormUI
 {
@@ -31,6 +34,19 @@ namespace evrirex.FormUI
             this.Controls.Add(lb_status);
         }
 
+        //打开时先查询本机是否已有激活码
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            lb_status.Text = "正在查询本机授权...";
+            new Thread(() =>
+            {
+                string sRet, errMsg;
+                int code = WebAPI.GetCdkeyByMachine(Gvar.Machine, out sRet, out errMsg);
+                ShowAnswer(code, sRet, errMsg);
+            }) { IsBackground = true }.Start();
+        }
+
         private void Btn_Active_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(tb_code.Text))
@@ -38,7 +54,42 @@ namespace evrirex.FormUI
                 lb_status.Text = "请输入激活码";
                 return;
             }
-            lb_status.Text = "激活服务暂不可用";
+            string cdkey = tb_code.Text.Trim();
+            lb_status.Text = "正在激活...";
+            new Thread(() =>
+            {
+                string sRet, errMsg;
+                int code = WebAPI.Auth(cdkey, Gvar.Machine, Gvar.Version, "1", out sRet, out errMsg);
+                ShowAnswer(code, sRet, errMsg);
+            }) { IsBackground = true }.Start();
+        }
+
+        //服务器的回答：成功时保存激活码、机器码和商户配置
+        private void ShowAnswer(int code, string sRet, string errMsg)
+        {
+            string text;
+            try
+            {
+                JObject o = code == 1 ? JObject.Parse(sRet) : null;
+                if (o == null)
+                    text = "连接授权服务器失败:" + errMsg;
+                else if ((string)o["result_code"] == "success" && o["data"] is JObject)
+                {
+                    foreach (var item in (JObject)o["data"])
+                        Gvar.WriteProfileString(item.Key, item.Value.ToString());
+                    Gvar.WriteProfileString("machine", Gvar.Machine);
+                    text = "激活成功，请重新启动程序";
+                }
+                else
+                    text = "授权失败:" + (string)o["result_msg"];
+            }
+            catch (Exception ex)
+            {
+                text = "授权失败:" + ex.Message;
+            }
+            Logs.WriteLine(Logs.LogType.info, "授权:{0}", text);
+            if (!this.IsDisposed)
+                this.BeginInvoke(new Action(() => lb_status.Text = text));
         }
     }
 }

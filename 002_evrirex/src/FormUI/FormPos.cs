@@ -32,6 +32,8 @@ namespace evrirex.FormUI
             this.BackColor = Color.FromArgb(49, 51, 53);
 
             menu = new ContextMenuStrip();
+            menu.Items.Add("收款", null, (s, e) => FormCashier.ShowSingle()).Name = "menu_pay";
+            menu.Items.Add("退款", null, (s, e) => FormRefund.ShowSingle()).Name = "menu_refund";
             menu.Items.Add("设置", null, (s, e) => FormSettings.ShowSingle()).Name = "menu_settings";
             menu.Items.Add("退出", null, (s, e) => Application.Exit()).Name = "menu_exit";
 

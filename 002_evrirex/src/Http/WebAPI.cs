@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Text;
 using evrirex;
 
-namespace Http
+namespace evrirex.Http
 {
 	public class WebAPI
 	{

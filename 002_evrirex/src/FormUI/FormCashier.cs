@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using evrirex.Model;
+using evrirex.PayCore;
+using evrirex.Settings;
+using evrirex.UControls;
+using Newtonsoft.Json;
+
+namespace evrirex.FormUI
+{
+    /// <summary>
+    /// 收银窗口：金额 + 顾客付款码 → 刷卡支付，支付中时查询到最终结果
+    /// </summary>
+    public class FormCashier : Form
+    {
+        //支付中时的查询间隔与次数
+        public static int QueryInterval = 2000;
+        public static int QueryTimes = 30;
+
+        protected TextBox tb_money;
+        protected TextBox tb_code;
+        protected Button btn_pay;
+        protected Label lb_status;
+        protected FlowLayoutPanel panel_goods;
+        private bool paying;
+
+        public FormCashier()
+        {
+            this.Name = "FormCashier";
+            this.Text = "收银窗口";
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.TopMost = true;
+            this.ClientSize = new Size(380, 200);
+            this.Controls.Add(new Label { Text = "收款金额", Location = new Point(20, 20), AutoSize = true });
+            tb_money = new TextBox { Name = "tb_money", Location = new Point(100, 16), Width = 250, Text = Local.Amount ?? "" };
+            this.Controls.Add(tb_money);
+            this.Controls.Add(new Label { Text = "付款码", Location = new Point(20, 56), AutoSize = true });
+            tb_code = new TextBox { Name = "tb_code", Location = new Point(100, 52), Width = 250 };
+            //扫码枪输入以回车结束
+            tb_code.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) btn_pay.PerformClick(); };
+            this.Controls.Add(tb_code);
+            btn_pay = new Button { Name = "btn_pay", Text = "收款", Location = new Point(100, 88), Width = 120, Height = 30 };
+            btn_pay.Click += Btn_Pay_Click;
+            this.Controls.Add(btn_pay);
+            lb_status = new Label { Name = "lb_status", Location = new Point(20, 128), Size = new Size(340, 60) };
+            this.Controls.Add(lb_status);
+            if (Local.Goods != null && Local.Goods.Length > 0)
+                AddGoods();
+            this.ActiveControl = string.IsNullOrEmpty(tb_money.Text) ? tb_money : tb_code;
+        }
+
+        //商品：点击选中，选中的商品进入订单明细
+        private void AddGoods()
+        {
+            panel_goods = new FlowLayoutPanel { Name = "panel_goods", Location = new Point(20, 190), Size = new Size(350, 150), AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            foreach (Goods goods in Local.Goods)
+            {
+                Goods_Item item = new Goods_Item { goods = goods };
+                item.Click += (s, e) => item.IsSelected = !item.IsSelected;
+                foreach (Control label in item.Controls)
+                    label.Click += (s, e) => item.IsSelected = !item.IsSelected;
+                panel_goods.Controls.Add(item);
+            }
+            this.Controls.Add(panel_goods);
+            this.ClientSize = new Size(380, 350);
+        }
+
+        public List<Goods> SelectedGoods
+        {
+            get
+            {
+                if (panel_goods == null)
+                    return new List<Goods>();
+                return panel_goods.Controls.OfType<Goods_Item>().Where(i => i.IsSelected).Select(i => i.goods).ToList();
+            }
+        }
+
+        //结果里给用户看的文字
+        public static string ResultMessage(object result)
+        {
+            var dic = result as Dictionary<string, object>;
+            if (dic != null && dic.ContainsKey("msg"))
+                return Convert.ToString(dic["msg"]);
+            var ex = result as Exception;
+            return ex != null ? ex.Message : Convert.ToString(result);
+        }
+
+        private void ShowStatus(string text, bool ok)
+        {
+            lb_status.ForeColor = ok ? Color.Green : Color.Red;
+            lb_status.Text = text;
+        }
+
+        private void Btn_Pay_Click(object sender, EventArgs e)
+        {
+            if (paying)
+                return;
+            decimal money;
+            if (string.IsNullOrWhiteSpace(tb_money.Text))
+            {
+                ShowStatus("请输入收款金额", false);
+                return;
+            }
+            if (!decimal.TryParse(tb_money.Text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out money) || money <= 0)
+            {
+                ShowStatus("收款金额不正确", false);
+                return;
+            }
+            if (string.IsNullOrWhiteSpace(tb_code.Text))
+            {
+                ShowStatus("请扫描顾客的付款码", false);
+                return;
+            }
+            string amount = money.ToString("0.00", CultureInfo.InvariantCulture);
+            string code = tb_code.Text.Trim();
+            string detail = SelectedGoods.Count > 0 ? JsonConvert.SerializeObject(SelectedGoods) : "";
+            string traceNo = DateTime.Now.ToString("yyyyMMddHHmmssfff") + new Random().Next(100, 999);
+            paying = true;
+            ShowStatus("正在支付...", true);
+            new Thread(() => DoPay(code, traceNo, amount, detail)) { IsBackground = true }.Start();
+        }
+
+        private void DoPay(string code, string traceNo, string amount, string detail)
+        {
+            string device = Gvar.GetProfileString("device");
+            PayStatus status;
+            object result;
+            try
+            {
+                status = Pay.Micropay(device, code, traceNo, amount, detail, "", "0", Local.OrderType ?? "", out result);
+                //顾客输入密码中：查询到最终结果
+                for (int i = 0; status == PayStatus.PAYING && i < QueryTimes; i++)
+                {
+                    UI(() => ShowStatus("顾客正在输入密码，等待支付结果...", true));
+                    Thread.Sleep(QueryInterval);
+                    var dic = result as Dictionary<string, object>;
+                    string cmf = dic != null && dic.ContainsKey("cmf_order_id") ? Convert.ToString(dic["cmf_order_id"]) : "";
+                    status = Pay.Query(device, traceNo, cmf, "", "", "", "", out result);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logs.WriteLine(Logs.LogType.exception, "支付异常:{0}", ex.Message);
+                status = PayStatus.EXCEPTION;
+                result = ex;
+            }
+            Logs.WriteLine(Logs.LogType.info, "支付结果:{0} 订单:{1}", status, traceNo);
+            UI(() =>
+            {
+                paying = false;
+                if (status == PayStatus.SUCCESS)
+                    PaySuccess(traceNo, amount, (Dictionary<string, object>)result);
+                else if (status == PayStatus.REPAY)
+                    ShowStatus("订单已支付，请勿重复收款", false);
+                else if (status == PayStatus.NETERROR)
+                    ShowStatus("支付时发生网络异常，请在明细中确认订单 " + traceNo, false);
+                else if (status == PayStatus.PAYING)
+                    ShowStatus("等待支付超时，请在明细中确认订单 " + traceNo, false);
+                else
+                    ShowStatus("支付失败:" + ResultMessage(result), false);
+            });
+        }
+
+        //支付成功后的处理（小票、语音、按键回放都从这里开始）
+        protected virtual void PaySuccess(string traceNo, string amount, Dictionary<string, object> result)
+        {
+            ShowStatus(string.Format("支付成功 {0} 元\r\n订单号:{1}", amount, traceNo), true);
+            tb_code.Text = "";
+        }
+
+        private void UI(Action action)
+        {
+            if (!this.IsDisposed)
+                this.BeginInvoke(action);
+        }
+
+        //打开收银窗口（已打开时激活）
+        public static FormCashier ShowSingle()
+        {
+            FormCashier form = Application.OpenForms["FormCashier"] as FormCashier ?? new FormCashier();
+            form.Show();
+            form.Activate();
+            return form;
+        }
+    }
+}

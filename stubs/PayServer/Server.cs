@@ -1,0 +1,354 @@
+// Stand-in for the merchant's config, pay and query servers (not reachable here): a small HTTP
+// server on 127.0.0.1 that keeps its merchants and orders in its own JSON data file, checks the
+// MD5 signs with the merchant's keys, validates payment codes and answers pay, query and refund
+// from its orders. The licence calls always refuse.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace PayServer
+{
+    public class Merchant
+    {
+        public string shop_id;
+        public string pay_key;
+        public string center_key;
+    }
+
+    public class RefundRecord
+    {
+        public string cm_refund_order_id;
+        public decimal money;
+        public string time;
+    }
+
+    public class Order
+    {
+        public string shop_id;
+        public string device;
+        public string orderId;
+        public string out_trade_no;
+        public string transaction_id;
+        public string channel_trade_no;
+        public string evrirex_order_id;
+        public string order_type;
+        public decimal money;
+        public string detail;
+        //0 失败 1 成功 2 支付中 3 已撤销
+        public int status;
+        public int query_count;
+        public string time_end;
+        public decimal refund_money;
+        public List<RefundRecord> refunds = new List<RefundRecord>();
+    }
+
+    public class Data
+    {
+        public List<Merchant> merchants = new List<Merchant>();
+        public List<Order> orders = new List<Order>();
+    }
+
+    public class Server
+    {
+        //超过此金额需要顾客输入密码：先返回支付中，第二次查询时成功
+        public const decimal PasswordLimit = 1000m;
+
+        private readonly HttpListener listener = new HttpListener();
+        private readonly string dataFile;
+        private readonly object locker = new object();
+        private Data data;
+        private int seq;
+
+        public int Port { get; private set; }
+
+        public Server(int port, string dataFile)
+        {
+            Port = port;
+            this.dataFile = dataFile;
+            data = File.Exists(dataFile) ? JsonConvert.DeserializeObject<Data>(File.ReadAllText(dataFile)) : new Data();
+            if (data.merchants.Count == 0)
+                data.merchants.Add(new Merchant { shop_id = "10001", pay_key = "PAYKEY10001", center_key = "CENTERKEY10001" });
+            Save();
+        }
+
+        public Data Data { get { return data; } }
+
+        public void Start()
+        {
+            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", Port));
+            listener.Start();
+            new Thread(Loop) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            listener.Close();
+        }
+
+        private void Loop()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = listener.GetContext(); }
+                catch { return; }
+                ThreadPool.QueueUserWorkItem(_ => Handle(ctx));
+            }
+        }
+
+        private void Save()
+        {
+            File.WriteAllText(dataFile, JsonConvert.SerializeObject(data, Formatting.Indented));
+        }
+
+        private void Handle(HttpListenerContext ctx)
+        {
+            byte[] body;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                ctx.Request.InputStream.CopyTo(ms);
+                body = ms.ToArray();
+            }
+            string text = Encoding.UTF8.GetString(body);
+            string path = ctx.Request.Url.AbsolutePath;
+            object answer;
+            lock (locker)
+            {
+                try
+                {
+                    answer = Route(path, text);
+                    Save();
+                }
+                catch (Exception ex)
+                {
+                    answer = new JObject { { "result_code", "fail" }, { "result_msg", ex.Message } };
+                }
+            }
+            Console.WriteLine("{0:HH:mm:ss} {1} {2} -> {3}", DateTime.Now, path, text.Length > 300 ? text.Substring(0, 300) : text, answer);
+            byte[] bytes = answer as byte[] ?? Encoding.UTF8.GetBytes(answer.ToString());
+            ctx.Response.StatusCode = answer == null ? 404 : 200;
+            ctx.Response.ContentType = answer is byte[] ? "application/octet-stream" : "application/json; charset=utf-8";
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            ctx.Response.Close();
+        }
+
+        protected virtual object Route(string path, string text)
+        {
+            switch (path)
+            {
+                case "/pay/micropay": return MicroPay(ParseForm(text));
+                case "/pay/query": return Query(ParseForm(text));
+                case "/pay/refund": return Refund(ParseForm(text));
+                case "/api/auth": return Refuse("激活码无效");
+                case "/api/cdkey": return Refuse("本机未激活");
+                case "/api/products": return Refuse("未激活，不能获取商品");
+            }
+            return new JObject { { "result_code", "fail" }, { "result_msg", "不支持的接口:" + path } };
+        }
+
+        private static JObject Refuse(string msg)
+        {
+            return new JObject { { "result_code", "fail" }, { "result_msg", msg } };
+        }
+
+        //表单值未做 URL 编码：不像 "键=" 开头的片段属于上一个值
+        public static Dictionary<string, string> ParseForm(string text)
+        {
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            string last = null;
+            foreach (string piece in text.Split('&'))
+            {
+                Match m = Regex.Match(piece, @"^([A-Za-z_]+)=(.*)$", RegexOptions.Singleline);
+                if (m.Success)
+                {
+                    last = m.Groups[1].Value;
+                    form[last] = m.Groups[2].Value;
+                }
+                else if (last != null)
+                    form[last] += "&" + piece;
+            }
+            return form;
+        }
+
+        private static string Get(Dictionary<string, string> form, string key)
+        {
+            string v;
+            return form.TryGetValue(key, out v) ? v : "";
+        }
+
+        public static string MD5(string s)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("X2")));
+        }
+
+        //按键名排序的 k=v& 串加 key=密钥
+        public static string Sign(SortedDictionary<string, string> p, string key)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (var item in p)
+                sb.Append(item.Key + "=" + item.Value + "&");
+            sb.Append("key=" + key);
+            return MD5(sb.ToString());
+        }
+
+        private Merchant FindMerchant(string shopId)
+        {
+            return data.merchants.FirstOrDefault(m => m.shop_id == shopId);
+        }
+
+        //18 位数字：10-15 微信，25-30 支付宝，62 银联
+        public static string CodeType(string code)
+        {
+            if (!Regex.IsMatch(code ?? "", @"^\d{18}$"))
+                return null;
+            int prefix = int.Parse(code.Substring(0, 2));
+            if (prefix >= 10 && prefix <= 15) return "weixin";
+            if (prefix >= 25 && prefix <= 30) return "alipay";
+            if (prefix == 62) return "unionpay";
+            return null;
+        }
+
+        private static string Money(decimal m)
+        {
+            return m.ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        private string NewId(string prefix)
+        {
+            return prefix + DateTime.Now.ToString("yyyyMMddHHmmss") + (++seq).ToString("D4");
+        }
+
+        private JObject PayResult(Order o)
+        {
+            return new JObject
+            {
+                { "return_code", "success" }, { "pay_status", "success" },
+                { "order_type", o.order_type }, { "transaction_id", o.transaction_id },
+                { "channel_trade_no", o.channel_trade_no }, { "out_trade_no", o.out_trade_no },
+                { "evrirex_order_id", o.evrirex_order_id }, { "payable", Money(o.money) },
+                { "paidout", Money(o.money) }, { "activity", "0.00" }, { "timeEnd", o.time_end },
+            };
+        }
+
+        private JObject MicroPay(Dictionary<string, string> f)
+        {
+            Merchant m = FindMerchant(Get(f, "shopId"));
+            if (m == null)
+                return new JObject { { "return_code", "fail" }, { "pay_msg", "商户不存在" } };
+            var signed = new SortedDictionary<string, string> { { "money", Get(f, "money") }, { "orderId", Get(f, "orderId") }, { "shopId", Get(f, "shopId") } };
+            if (Sign(signed, m.pay_key) != Get(f, "sign"))
+                return new JObject { { "return_code", "fail" }, { "pay_msg", "签名错误" } };
+            decimal money;
+            if (!decimal.TryParse(Get(f, "money"), NumberStyles.Number, CultureInfo.InvariantCulture, out money) || money <= 0)
+                return new JObject { { "return_code", "fail" }, { "pay_msg", "金额错误" } };
+            string type = CodeType(Get(f, "authCode"));
+            if (type == null)
+                return new JObject { { "return_code", "fail" }, { "pay_msg", "付款码无效，请顾客刷新付款码后重新扫码" } };
+
+            Order old = data.orders.FirstOrDefault(o => o.shop_id == m.shop_id && o.orderId == Get(f, "orderId"));
+            if (old != null)
+            {
+                if (old.status == 2)
+                    return new JObject { { "return_code", "success" }, { "pay_status", "paying" }, { "orderId", old.orderId }, { "out_trade_no", old.out_trade_no } };
+                return new JObject { { "return_code", "success" }, { "pay_status", "repay" } };
+            }
+            Order order = new Order
+            {
+                shop_id = m.shop_id,
+                device = Get(f, "device"),
+                orderId = Get(f, "orderId"),
+                out_trade_no = NewId("CM"),
+                transaction_id = NewId("T"),
+                channel_trade_no = NewId(type.Substring(0, 2).ToUpper()),
+                evrirex_order_id = Get(f, "evrirex_order_id"),
+                order_type = type,
+                money = money,
+                detail = Get(f, "detail"),
+            };
+            data.orders.Add(order);
+            if (money > PasswordLimit)
+            {
+                order.status = 2;
+                return new JObject { { "return_code", "success" }, { "pay_status", "paying" }, { "orderId", order.orderId }, { "out_trade_no", order.out_trade_no } };
+            }
+            order.status = 1;
+            order.time_end = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            return PayResult(order);
+        }
+
+        private Order FindOrder(string shopId, string orderId, string cmOrderId, string transactionId)
+        {
+            return data.orders.FirstOrDefault(o => o.shop_id == shopId &&
+                ((orderId != "" && o.orderId == orderId) || (cmOrderId != "" && o.out_trade_no == cmOrderId) || (transactionId != "" && o.transaction_id == transactionId)));
+        }
+
+        private JObject Query(Dictionary<string, string> f)
+        {
+            Order o = FindOrder(Get(f, "shopId"), Get(f, "orderId"), Get(f, "cmOrderId"), Get(f, "transaction_id"));
+            if (o == null)
+                return new JObject { { "result_code", "fail" }, { "result_msg", "订单不存在" } };
+            if (o.status == 2 && ++o.query_count >= 2)
+            {
+                //顾客已输入密码
+                o.status = 1;
+                o.time_end = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            JObject r = new JObject { { "result_code", "success" }, { "status", o.status.ToString() } };
+            if (o.status == 1)
+            {
+                r["timeEnd"] = o.time_end;
+                r["payable"] = Money(o.money);
+                r["money"] = Money(o.money);
+                r["activity"] = "0.00";
+                r["evrirex_order_id"] = o.evrirex_order_id;
+                r["cmOrderId"] = o.out_trade_no;
+                r["channel_trade_no"] = o.channel_trade_no;
+                r["transaction_id"] = o.transaction_id;
+                r["order_type"] = o.order_type;
+                r["orderId"] = o.orderId;
+                r["refundStatus"] = o.refund_money > 0 ? "1" : "0";
+                r["refund_money"] = Money(o.refund_money);
+                r["refund_time"] = o.refunds.Count > 0 ? o.refunds.Last().time : "";
+            }
+            return r;
+        }
+
+        private JObject Refund(Dictionary<string, string> f)
+        {
+            Merchant m = FindMerchant(Get(f, "shopId"));
+            if (m == null)
+                return new JObject { { "status", "fail" }, { "msg", "商户不存在" } };
+            var signed = new SortedDictionary<string, string> { { "money", Get(f, "money") }, { "orderid", Get(f, "orderid") }, { "shopId", Get(f, "shopId") } };
+            if (Sign(signed, m.pay_key) != Get(f, "sign"))
+                return new JObject { { "status", "fail" }, { "msg", "签名错误" } };
+            Order o = FindOrder(m.shop_id, Get(f, "shopOrderId"), Get(f, "orderid"), "");
+            if (o == null)
+                return new JObject { { "status", "fail" }, { "msg", "订单不存在" } };
+            if (o.status != 1)
+                return new JObject { { "status", "fail" }, { "msg", "订单未支付成功，不能退款" } };
+            decimal money;
+            if (!decimal.TryParse(Get(f, "money"), NumberStyles.Number, CultureInfo.InvariantCulture, out money) || money <= 0)
+                return new JObject { { "status", "fail" }, { "msg", "退款金额错误" } };
+            if (o.refund_money + money > o.money)
+                return new JObject { { "status", "fail" }, { "msg", "退款金额超出可退金额" + Money(o.money - o.refund_money) } };
+            RefundRecord rec = new RefundRecord { cm_refund_order_id = NewId("RF"), money = money, time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+            o.refunds.Add(rec);
+            o.refund_money += money;
+            return new JObject
+            {
+                { "status", "success" }, { "orderId", o.orderId }, { "cm_refund_order_id", rec.cm_refund_order_id },
+                { "evrirex_order_id", o.evrirex_order_id }, { "order_type", o.order_type }, { "money", Money(money) },
+            };
+        }
+    }
+}
