@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Windows.Forms;
 
 namespace evrirex
 {
@@ -16,7 +15,7 @@ namespace evrirex
 
         public static string LogFolder
         {
-            get { return Path.Combine(Application.StartupPath, "Logs"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"); }
         }
 
         public static void WriteLine(LogType t, string format, params object[] args)

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Windows.Forms;
+using System;
 using Mono.Data.Sqlite;
 
 namespace evrirex
@@ -20,7 +20,7 @@ namespace evrirex
             {
                 if (conn != null)
                     return;
-                conn = new SqliteConnection("Data Source=" + Path.Combine(Application.StartupPath, "evrirex.db"));
+                conn = new SqliteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "evrirex.db"));
                 conn.Open();
             }
         }

@@ -135,7 +135,7 @@ namespace PayServer
             }
             Console.WriteLine("{0:HH:mm:ss} {1} {2} -> {3}", DateTime.Now, path, text.Length > 300 ? text.Substring(0, 300) : text, answer);
             byte[] bytes = answer as byte[] ?? Encoding.UTF8.GetBytes(answer.ToString());
-            ctx.Response.StatusCode = answer == null ? 404 : 200;
+            ctx.Response.ContentLength64 = bytes.Length;
             ctx.Response.ContentType = answer is byte[] ? "application/octet-stream" : "application/json; charset=utf-8";
             ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
             ctx.Response.Close();
