@@ -55,9 +55,13 @@ namespace evrirex.Tests
         [Fact]
         public void Pay_CashierWindowPaysAndServerKeepsOrder()
         {
+            Local.Goods = new[] { new Model.Goods { goods_code = "6901754141008", goods_name = "水", goods_price = "2.00", count = 1 } };
             using (FormCashier form = new FormCashier())
             {
                 form.Show();
+                var item = (UControls.Goods_Item)form.Controls["panel_goods"].Controls[0];
+                item.label_name.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(item.label_name, new object[] { EventArgs.Empty });
+                Assert.True(item.IsSelected);
                 Button pay = (Button)form.Controls["btn_pay"];
                 Label status = (Label)form.Controls["lb_status"];
                 form.Controls["tb_money"].Text = "";
@@ -78,6 +82,8 @@ namespace evrirex.Tests
             Assert.Equal(12.50m, order.money);
             Assert.Equal("weixin", order.order_type);
             Assert.Equal(1, order.status);
+            Assert.Contains("6901754141008", order.detail);
+            Local.Goods = null;
         }
 
         [Fact]
