@@ -173,6 +173,10 @@ namespace evrirex.FormUI
         {
             ShowStatus(string.Format("支付成功 {0} 元\r\n订单号:{1}", amount, traceNo), true);
             tb_code.Text = "";
+            Dictionary<string, object> fields = new Dictionary<string, object>(result);
+            fields["trace_no"] = traceNo;
+            fields["money"] = amount;
+            new Thread(() => Print.Certificate.PrintPay(fields)) { IsBackground = true }.Start();
         }
 
         private void UI(Action action)

@@ -51,6 +51,10 @@ namespace evrirex.FormUI
             lb_title.MouseUp += Title_MouseUp;
             this.Controls.Add(lb_title);
 
+            //按保存的设置启动后台服务
+            Services.StartSerialPortTransfer();
+            Services.StartComToKey();
+
             timer = new Timer { Interval = 500 };
             timer.Tick += Timer_Tick;
             timer.Start();

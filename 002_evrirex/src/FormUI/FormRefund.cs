@@ -105,6 +105,10 @@ namespace evrirex.FormUI
         protected virtual void RefundSuccess(string orderNo, string amount, Dictionary<string, object> result)
         {
             ShowStatus(string.Format("退款成功 {0} 元\r\n订单号:{1}", amount, orderNo), true);
+            Dictionary<string, object> fields = new Dictionary<string, object>(result);
+            fields["trace_no"] = orderNo;
+            fields["money"] = amount;
+            new Thread(() => Print.Certificate.PrintRefund(fields)) { IsBackground = true }.Start();
         }
 
         public static FormRefund ShowSingle()

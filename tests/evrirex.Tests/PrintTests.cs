@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using evrirex.FormUI;
+using evrirex.Print;
+using evrirex.Settings;
+using Xunit;
+using static evrirex.Tests.TestEnv;
+
+namespace evrirex.Tests
+{
+    // 一对 socat 虚拟串口：/dev/ttyS<n> 给程序，另一端给测试
+    public sealed class PtyPair : IDisposable
+    {
+        private readonly Process socat;
+        public readonly string Port, Other;
+
+        public PtyPair(int n)
+        {
+            Port = "/dev/ttyS" + n;
+            Other = "/tmp/evrirex-pty" + n;
+            File.Delete(Port);
+            File.Delete(Other);
+            socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", Port, Other)) { UseShellExecute = false });
+            Assert.True(WaitFor(() => File.Exists(Port) && File.Exists(Other)));
+        }
+
+        public FileStream OpenOther()
+        {
+            return new FileStream(Other, FileMode.Open, FileAccess.ReadWrite);
+        }
+
+        public void Dispose()
+        {
+            socat.Kill();
+            socat.WaitForExit();
+            File.Delete(Port);
+            File.Delete(Other);
+        }
+    }
+
+    // 网络打印机：收下每个连接的全部字节
+    public sealed class NetPrinter : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<byte[]> Jobs = new List<byte[]>();
+        public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+        public NetPrinter()
+        {
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = listener.AcceptTcpClient())
+                        using (MemoryStream ms = new MemoryStream())
+                        {
+                            c.GetStream().CopyTo(ms);
+                            lock (Jobs) Jobs.Add(ms.ToArray());
+                        }
+                }
+                catch { }
+            }) { IsBackground = true }.Start();
+            Local.Print_Mode = PrintMode.Network;
+            Local.Print_Name = "127.0.0.1";
+            Local.Print_Port = Port;
+        }
+
+        public string Text(int i) { lock (Jobs) return Service.PrinterEncoding.GetString(Jobs[i]); }
+        public int Count { get { lock (Jobs) return Jobs.Count; } }
+        public void Dispose() { listener.Stop(); }
+    }
+
+    [Collection("UI")]
+    public class PrintTests
+    {
+        //与 ucCashier 的打印测试页同样写法
+        private const string TestPage = "\\x1b\\x40\\x1c\\x26\r\n\\x1b\\x61\\x01打印测试页\r\n\\x0d\\x0a\r\n\\x1B\\x69";
+
+        public PrintTests()
+        {
+            Init();
+        }
+
+        [Fact]
+        public void TestPage_ReachesEachMode()
+        {
+            using (NetPrinter net = new NetPrinter())
+            {
+                Service.StartService(TestPage);
+                Assert.True(WaitFor(() => net.Count == 1));
+                Assert.Equal(new byte[] { 0x1b, 0x40, 0x1c, 0x26 }, net.Jobs[0].Take(4).ToArray());
+            }
+
+            using (PtyPair pty = new PtyPair(41))
+            using (FileStream other = pty.OpenOther())
+            {
+                Local.Print_Mode = PrintMode.SerialPort;
+                Local.Print_Name = pty.Port;
+                Service.StartService(TestPage);
+                byte[] got = new byte[4];
+                Assert.Equal(4, other.Read(got, 0, 4));
+                Assert.Equal(new byte[] { 0x1b, 0x40, 0x1c, 0x26 }, got);
+            }
+
+            string lpt = Path.GetTempFileName();
+            Local.Print_Mode = PrintMode.LPT;
+            Local.Print_Name = lpt;
+            Service.StartService(TestPage);
+            Assert.Contains("打印测试页", Service.PrinterEncoding.GetString(File.ReadAllBytes(lpt)));
+
+            // 驱动打印：cups 队列 receipt（.ci/run 建立，后端写入 /var/lib/evrirex-printer/receipt.prn）
+            Assert.Contains("receipt", new Window().GetPrintName());
+            long before = new FileInfo("/var/lib/evrirex-printer/receipt.prn").Length;
+            Local.Print_Mode = PrintMode.Driver;
+            Local.Print_Name = "receipt";
+            Service.StartService(TestPage);
+            Assert.True(WaitFor(() => new FileInfo("/var/lib/evrirex-printer/receipt.prn").Length > before, 15000));
+            Local.Print_Mode = PrintMode.None;
+        }
+
+        [Fact]
+        public void Receipts_PayAndRefundPrintTheirCopies()
+        {
+            PayTests.StartServer();
+            Local.Print_Pay_Certificate_Enabled = true;
+            Local.Print_Pay_Certificate_Copies = 2;
+            Local.Print_Mould_Pay_WX = "\\x1b\\x40微信收款 {money} 元\r\n订单号 {trace_no}\r\n";
+            Local.Print_Refund_Certificate_Enabled = true;
+            Local.Print_Refund_Certificate_Copies = 1;
+            Local.Print_Mould_Refund_WX = "微信退款 {money} 元 订单号 {trace_no}\r\n";
+            using (NetPrinter net = new NetPrinter())
+            {
+                string trace;
+                using (FormCashier form = new FormCashier())
+                {
+                    form.Show();
+                    form.Controls["tb_money"].Text = "12.50";
+                    form.Controls["tb_code"].Text = PayTests.WeChatCode;
+                    ((Button)form.Controls["btn_pay"]).PerformClick();
+                    Assert.True(WaitFor(() => net.Count == 2));
+                    trace = PayTests.Server.Data.orders.Last().orderId;
+                }
+                Assert.Contains("微信收款 12.50 元", net.Text(0));
+                Assert.Contains(trace, net.Text(1));
+
+                using (FormRefund form = new FormRefund())
+                {
+                    form.Show();
+                    form.Controls["tb_order"].Text = trace;
+                    form.Controls["tb_money"].Text = "2";
+                    ((Button)form.Controls["btn_refund"]).PerformClick();
+                    Assert.True(WaitFor(() => net.Count == 3));
+                }
+                Assert.Contains("微信退款 2.00 元 订单号 " + trace, net.Text(2));
+            }
+            Local.Print_Pay_Certificate_Enabled = Local.Print_Refund_Certificate_Enabled = false;
+            Local.Print_Mode = PrintMode.None;
+        }
+
+        [Fact]
+        public void Forwarding_ReceiptByReceiptThenReleasesPort()
+        {
+            using (PtyPair pty = new PtyPair(42))
+            using (NetPrinter net = new NetPrinter())
+            {
+                Local.Serialport_Transfer_Read_Port = pty.Port;
+                Local.Invoice_end_regex = "谢谢惠顾";
+                SerialPortTransferData transfer = new SerialPortTransferData();
+                transfer.Start();
+                using (FileStream pos = pty.OpenOther())
+                {
+                    byte[] two = Service.PrinterEncoding.GetBytes("第一张 12.50 谢谢惠顾第二张 3.00 谢谢惠顾");
+                    pos.Write(two, 0, two.Length);
+                    pos.Flush();
+                    Assert.True(WaitFor(() => net.Count == 2));
+                }
+                Assert.Equal("第一张 12.50 谢谢惠顾", net.Text(0));
+                Assert.Equal("第二张 3.00 谢谢惠顾", net.Text(1));
+                transfer.Stop();
+                using (var sp = new System.IO.Ports.SerialPort(pty.Port))
+                    sp.Open();
+            }
+            Local.Invoice_end_regex = "";
+            Local.Print_Mode = PrintMode.None;
+        }
+
+        [Fact]
+        public void ModeOffPrintsNothingAndUnreachablePrinterIsLogged()
+        {
+            using (NetPrinter net = new NetPrinter())
+            {
+                Local.Print_Mode = PrintMode.None;
+                Service.StartService(TestPage);
+                Thread.Sleep(200);
+                Assert.Equal(0, net.Count);
+            }
+            Local.Print_Mode = PrintMode.Network;
+            Local.Print_Port = PayTests.FreePort();
+            Service.StartService(TestPage);
+            string log = File.ReadAllText(Path.Combine(Logs.LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
+            Assert.Contains("打印失败:Network 127.0.0.1", log);
+            Local.Print_Mode = PrintMode.None;
+        }
+
+        [Fact]
+        public void Rules_EscapeTextAndTemplate()
+        {
+            Assert.Equal(new byte[] { 0x1b, 0x40, (byte)'A', 0x0d, 0x0a, 0xff }, Service.ToBytes("\\x1b\\x40A\\x0D\\x0a\\xff"));
+            Assert.Equal(new byte[] { 0xB4, 0xF2 }, Service.ToBytes("打"));
+            var fields = new Dictionary<string, object> { { "money", "1.00" }, { "order_type", null } };
+            Assert.Equal("收款1.00元[][]", Certificate.Fill("收款{money}元[{order_type}][{nothing}]", fields));
+        }
+    }
+}
