@@ -1,0 +1,374 @@
+/*
+ * Stand-in for Windows' user32.dll (the window manager), which this machine lacks: the window
+ * functions the project declares, answered from the X server through Xlib. An X window that has a
+ * name (_NET_WM_NAME or WM_NAME: its text) stands for a Win32 window (HWND = X window id); X
+ * windows without a name (a toolkit's client areas, an xterm's drawing area) are left out and
+ * their children count as children of the nearest named window. Built with gcc and mapped to
+ * "user32.dll" by <dllmap> in the assemblies' .config files.
+ */
+#include <X11/Xlib.h>
+#include <X11/Xutil.h>
+#include <X11/Xatom.h>
+#include <pthread.h>
+#include <stdint.h>
+#include <stdlib.h>
+#include <string.h>
+
+typedef struct { int32_t left, top, right, bottom; } RECT;
+typedef struct { int32_t x, y; } POINT;
+typedef int (*WNDENUMPROC)(intptr_t hwnd, intptr_t lparam);
+
+#define WM_GETTEXT 0x000D
+#define WM_GETTEXTLENGTH 0x000E
+#define GW_HWNDNEXT 2
+#define GW_CHILD 5
+
+static Display *dpy;
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+
+/* 窗口随时可能消失：忽略 X 的错误 */
+static int ignore_error(Display *d, XErrorEvent *e) { (void)d; (void)e; return 0; }
+
+static Display *display(void)
+{
+    if (!dpy) {
+        dpy = XOpenDisplay(NULL);
+        XSetErrorHandler(ignore_error);
+    }
+    return dpy;
+}
+
+static Window root(void) { return DefaultRootWindow(display()); }
+
+/* 子窗口，按 Win32 的 Z 序（最上面的在前）；调用者 XFree */
+static Window *children(Window w, unsigned int *n)
+{
+    Window r, p, *list = NULL;
+    *n = 0;
+    if (!XQueryTree(display(), w, &r, &p, &list, n))
+        return NULL;
+    for (unsigned int i = 0; i < *n / 2; i++) {
+        Window t = list[i];
+        list[i] = list[*n - 1 - i];
+        list[*n - 1 - i] = t;
+    }
+    return list;
+}
+
+static int has_name(Window w)
+{
+    Atom net_name = XInternAtom(display(), "_NET_WM_NAME", False);
+    Atom type = None;
+    int format;
+    unsigned long n, after;
+    unsigned char *data = NULL;
+    XGetWindowProperty(display(), w, net_name, 0, 0, False, AnyPropertyType, &type, &format, &n, &after, &data);
+    if (data)
+        XFree(data);
+    if (type != None)
+        return 1;
+    XGetWindowProperty(display(), w, XA_WM_NAME, 0, 0, False, AnyPropertyType, &type, &format, &n, &after, &data);
+    if (data)
+        XFree(data);
+    return type != None;
+}
+
+/* 有名字的子窗口（没名字的窗口由它的子窗口代替），Z 序最上面的在前；调用者 free */
+static void add_named(Window w, Window **out, unsigned int *n, unsigned int *cap)
+{
+    unsigned int k;
+    Window *list = children(w, &k);
+    for (unsigned int i = 0; i < k; i++) {
+        if (has_name(list[i])) {
+            if (*n == *cap) {
+                *cap = *cap ? *cap * 2 : 16;
+                *out = realloc(*out, *cap * sizeof(Window));
+            }
+            (*out)[(*n)++] = list[i];
+        } else
+            add_named(list[i], out, n, cap);
+    }
+    if (list)
+        XFree(list);
+}
+
+static Window *named_children(Window w, unsigned int *n)
+{
+    Window *out = NULL;
+    unsigned int cap = 0;
+    *n = 0;
+    add_named(w, &out, n, &cap);
+    return out;
+}
+
+/* 最近的有名字的祖先，没有时为 0 */
+static Window named_parent(Window w)
+{
+    for (;;) {
+        Window r, p = 0, *list = NULL;
+        unsigned int n;
+        if (!XQueryTree(display(), w, &r, &p, &list, &n))
+            return 0;
+        if (list)
+            XFree(list);
+        if (p == 0 || p == r)
+            return 0;
+        if (has_name(p))
+            return p;
+        w = p;
+    }
+}
+
+static int get_rect(Window w, RECT *rc)
+{
+    XWindowAttributes a;
+    Window child;
+    int x, y;
+    if (!XGetWindowAttributes(display(), w, &a))
+        return 0;
+    XTranslateCoordinates(display(), w, root(), 0, 0, &x, &y, &child);
+    rc->left = x;
+    rc->top = y;
+    rc->right = x + a.width;
+    rc->bottom = y + a.height;
+    return 1;
+}
+
+static int viewable(Window w)
+{
+    XWindowAttributes a;
+    return XGetWindowAttributes(display(), w, &a) && a.map_state == IsViewable;
+}
+
+/* 窗口文字（UTF-8），没有时返回 NULL；调用者 free */
+static char *window_text(Window w)
+{
+    Atom net_name = XInternAtom(display(), "_NET_WM_NAME", False);
+    Atom utf8 = XInternAtom(display(), "UTF8_STRING", False);
+    Atom type;
+    int format;
+    unsigned long n, after;
+    unsigned char *data = NULL;
+    char *text = NULL;
+    if (XGetWindowProperty(display(), w, net_name, 0, 4096, False, utf8, &type, &format, &n, &after, &data) == Success && data && n > 0)
+        text = strndup((char *)data, n);
+    if (data)
+        XFree(data);
+    if (!text) {
+        XTextProperty prop;
+        if (XGetWMName(display(), w, &prop) && prop.value) {
+            char **list = NULL;
+            int count = 0;
+            if (Xutf8TextPropertyToTextList(display(), &prop, &list, &count) >= Success && count > 0)
+                text = strdup(list[0]);
+            if (list)
+                XFreeStringList(list);
+            XFree(prop.value);
+        }
+    }
+    return text;
+}
+
+/* UTF-8 → UTF-16，返回写入的字符数（不含结尾 0） */
+static int utf8_to_utf16(const char *s, uint16_t *out, int max)
+{
+    int n = 0;
+    const unsigned char *p = (const unsigned char *)s;
+    while (*p) {
+        uint32_t c;
+        if (*p < 0x80) c = *p++;
+        else if ((*p & 0xE0) == 0xC0) { c = (*p++ & 0x1F) << 6; c |= (*p++ & 0x3F); }
+        else if ((*p & 0xF0) == 0xE0) { c = (*p++ & 0x0F) << 12; c |= (*p++ & 0x3F) << 6; c |= (*p++ & 0x3F); }
+        else { c = (*p++ & 0x07) << 18; c |= (*p++ & 0x3F) << 12; c |= (*p++ & 0x3F) << 6; c |= (*p++ & 0x3F); }
+        int units = c >= 0x10000 ? 2 : 1;
+        if (out && n + units > max)
+            break;
+        if (out) {
+            if (units == 2) {
+                c -= 0x10000;
+                out[n] = 0xD800 + (c >> 10);
+                out[n + 1] = 0xDC00 + (c & 0x3FF);
+            } else
+                out[n] = (uint16_t)c;
+        }
+        n += units;
+    }
+    return n;
+}
+
+int GetWindowRect(intptr_t hwnd, RECT *rc)
+{
+    pthread_mutex_lock(&lock);
+    int ok = get_rect((Window)hwnd, rc);
+    pthread_mutex_unlock(&lock);
+    return ok;
+}
+
+int ClientToScreen(intptr_t hwnd, POINT *pt)
+{
+    Window child;
+    int x, y;
+    pthread_mutex_lock(&lock);
+    int ok = XTranslateCoordinates(display(), (Window)hwnd, root(), pt->x, pt->y, &x, &y, &child);
+    pthread_mutex_unlock(&lock);
+    if (ok) {
+        pt->x = x;
+        pt->y = y;
+    }
+    return ok;
+}
+
+int PtInRect(const RECT *rc, POINT pt)
+{
+    return pt.x >= rc->left && pt.x < rc->right && pt.y >= rc->top && pt.y < rc->bottom;
+}
+
+/* 鼠标捕获：X 在按下鼠标时已把指针交给该窗口，这里无事可做 */
+intptr_t SetCapture(intptr_t hwnd) { (void)hwnd; return 0; }
+int ReleaseCapture(void) { return 1; }
+
+intptr_t IsWindowVisible(intptr_t hwnd)
+{
+    pthread_mutex_lock(&lock);
+    int v = viewable((Window)hwnd);
+    pthread_mutex_unlock(&lock);
+    return v;
+}
+
+int IsWindow(intptr_t hwnd)
+{
+    XWindowAttributes a;
+    pthread_mutex_lock(&lock);
+    int ok = hwnd != 0 && XGetWindowAttributes(display(), (Window)hwnd, &a);
+    pthread_mutex_unlock(&lock);
+    return ok;
+}
+
+/* w 之下、点所在的最深的可见有名字窗口；没名字的分支里找不到时看下一个兄弟窗口 */
+static Window find_at(Window w, POINT pt)
+{
+    unsigned int n;
+    Window *list = children(w, &n), found = 0;
+    for (unsigned int i = 0; i < n && !found; i++) {
+        RECT rc;
+        if (viewable(list[i]) && get_rect(list[i], &rc) && PtInRect(&rc, pt)) {
+            found = find_at(list[i], pt);
+            if (!found && has_name(list[i]))
+                found = list[i];
+        }
+    }
+    if (list)
+        XFree(list);
+    return found;
+}
+
+intptr_t WindowFromPoint(POINT pt)
+{
+    pthread_mutex_lock(&lock);
+    Window w = find_at(root(), pt);
+    pthread_mutex_unlock(&lock);
+    return (intptr_t)w;
+}
+
+static int enum_children(Window w, WNDENUMPROC proc, intptr_t lparam)
+{
+    unsigned int n;
+    pthread_mutex_lock(&lock);
+    Window *list = named_children(w, &n);
+    pthread_mutex_unlock(&lock);
+    int go = 1;
+    for (unsigned int i = 0; i < n && go; i++) {
+        go = proc((intptr_t)list[i], lparam);
+        if (go)
+            go = enum_children(list[i], proc, lparam);
+    }
+    free(list);
+    return go;
+}
+
+/* 所有子孙窗口（先子后孙，同层按 Z 序） */
+int EnumChildWindows(intptr_t parent, WNDENUMPROC proc, intptr_t lparam)
+{
+    enum_children(parent ? (Window)parent : root(), proc, lparam);
+    return 1;
+}
+
+/* 顶层窗口 */
+int EnumWindows(WNDENUMPROC proc, intptr_t lparam)
+{
+    unsigned int n;
+    pthread_mutex_lock(&lock);
+    Window *list = named_children(root(), &n);
+    pthread_mutex_unlock(&lock);
+    for (unsigned int i = 0; i < n; i++)
+        if (!proc((intptr_t)list[i], lparam))
+            break;
+    free(list);
+    return 1;
+}
+
+intptr_t GetParent(intptr_t hwnd)
+{
+    pthread_mutex_lock(&lock);
+    Window p = named_parent((Window)hwnd);
+    pthread_mutex_unlock(&lock);
+    return (intptr_t)p;
+}
+
+intptr_t GetWindow(intptr_t hwnd, unsigned int cmd)
+{
+    unsigned int n = 0;
+    Window result = 0, *list = NULL;
+    pthread_mutex_lock(&lock);
+    if (cmd == GW_CHILD) {
+        list = named_children((Window)hwnd, &n);
+        if (n > 0)
+            result = list[0];
+    } else if (cmd == GW_HWNDNEXT) {
+        Window p = named_parent((Window)hwnd);
+        list = named_children(p ? p : root(), &n);
+        for (unsigned int i = 0; i + 1 < n; i++)
+            if (list[i] == (Window)hwnd)
+                result = list[i + 1];
+    }
+    free(list);
+    pthread_mutex_unlock(&lock);
+    return (intptr_t)result;
+}
+
+/* 窗口类名：WM_CLASS 的类部分 */
+int GetClassNameW(intptr_t hwnd, uint16_t *buf, int max)
+{
+    XClassHint hint = { 0 };
+    int n = 0;
+    pthread_mutex_lock(&lock);
+    if (XGetClassHint(display(), (Window)hwnd, &hint)) {
+        n = utf8_to_utf16(hint.res_class ? hint.res_class : "", buf, max - 1);
+        XFree(hint.res_name);
+        XFree(hint.res_class);
+    }
+    pthread_mutex_unlock(&lock);
+    if (max > 0)
+        buf[n] = 0;
+    return n;
+}
+
+/* 只回答取文字的两个消息 */
+intptr_t SendMessageW(intptr_t hwnd, unsigned int msg, intptr_t wparam, intptr_t lparam)
+{
+    if (msg != WM_GETTEXT && msg != WM_GETTEXTLENGTH)
+        return 0;
+    pthread_mutex_lock(&lock);
+    char *text = window_text((Window)hwnd);
+    pthread_mutex_unlock(&lock);
+    int n = 0;
+    if (msg == WM_GETTEXTLENGTH)
+        n = text ? utf8_to_utf16(text, NULL, 0) : 0;
+    else if (wparam > 0) {
+        uint16_t *buf = (uint16_t *)lparam;
+        n = text ? utf8_to_utf16(text, buf, (int)wparam - 1) : 0;
+        buf[n] = 0;
+    }
+    free(text);
+    return n;
+}
