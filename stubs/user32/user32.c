@@ -126,11 +126,12 @@ static int get_rect(Window w, RECT *rc)
     int x, y;
     if (!XGetWindowAttributes(display(), w, &a))
         return 0;
-    XTranslateCoordinates(display(), w, root(), 0, 0, &x, &y, &child);
+    /* 与 Win32 一样包括边框 */
+    XTranslateCoordinates(display(), w, root(), -a.border_width, -a.border_width, &x, &y, &child);
     rc->left = x;
     rc->top = y;
-    rc->right = x + a.width;
-    rc->bottom = y + a.height;
+    rc->right = x + a.width + 2 * a.border_width;
+    rc->bottom = y + a.height + 2 * a.border_width;
     return 1;
 }
 
