@@ -16,6 +16,8 @@ namespace evrirex.Tests
             inited = true;
             SQLiteHelper.Open();
             SQLiteHelper.ExecteNonQueryText("create table if not exists config(name,value)", null);
+            //与程序启动时一样载入设置
+            Settings.SetingInit.Init();
         }
 
         // 控件的私有字段（设计器生成的控件）

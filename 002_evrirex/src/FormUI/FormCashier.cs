@@ -54,6 +54,15 @@ namespace evrirex.FormUI
             if (Local.Goods != null && Local.Goods.Length > 0)
                 AddGoods();
             this.ActiveControl = string.IsNullOrEmpty(tb_money.Text) ? tb_money : tb_code;
+            MoneyRec.Service.AmountChanged += Service_AmountChanged;
+            this.FormClosed += (s, e) => MoneyRec.Service.AmountChanged -= Service_AmountChanged;
+        }
+
+        //金额识别读到新金额：收款中不改
+        private void Service_AmountChanged(string amount)
+        {
+            if (!this.IsDisposed && this.IsHandleCreated)
+                this.BeginInvoke(new Action(() => { if (!paying) tb_money.Text = amount; }));
         }
 
         //商品：点击选中，选中的商品进入订单明细

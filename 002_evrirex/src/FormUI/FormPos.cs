@@ -54,6 +54,8 @@ namespace evrirex.FormUI
             //按保存的设置启动后台服务
             Services.StartSerialPortTransfer();
             Services.StartComToKey();
+            MoneyRec.Service.AmountChanged += Service_AmountChanged;
+            MoneyRec.Service.StartService();
 
             timer = new Timer { Interval = 500 };
             timer.Tick += Timer_Tick;
@@ -63,6 +65,13 @@ namespace evrirex.FormUI
         protected override void SetVisibleCore(bool value)
         {
             base.SetVisibleCore(value && Local.FormPos_Visible);
+        }
+
+        //显示识别到的金额
+        private void Service_AmountChanged(string amount)
+        {
+            if (!this.IsDisposed && this.IsHandleCreated)
+                this.BeginInvoke(new Action(() => lb_title.Text = "收银助手 ¥" + amount));
         }
 
         private void Timer_Tick(object sender, EventArgs e)
@@ -101,6 +110,7 @@ namespace evrirex.FormUI
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             timer.Stop();
+            MoneyRec.Service.AmountChanged -= Service_AmountChanged;
             base.OnFormClosed(e);
         }
     }

@@ -22,6 +22,7 @@ namespace evrirex.FormUI
             tabs = new TabControl { Name = "tabs", Dock = DockStyle.Fill };
             this.Controls.Add(tabs);
             AddPage("常用设置", new ucSettings());
+            AddPage("收银设置", new ucCashier());
         }
 
         private void AddPage(string title, Control page)

@@ -24,7 +24,7 @@ namespace evrirex.UControls
             this.btn_auto_getmoney = new evrirex.UControls.SwitchButton();
             this.btn_quick_cashier = new evrirex.UControls.SwitchButton();
             this.host_Search = new DSkin.Controls.ControlHost();
-            this.ucSearchText1 = new HandleInformation.ucSearchText();
+            this.ucSearchText1 = new evrirex.UControls.ucSearchText();
             this.lb_search_count = new DSkin.Controls.DSkinLabel();
             this.panel_MoneyRec_Handle = new DSkin.Controls.DSkinPanel();
             this.ucSnap1 = new HandleInformation.UCSnap();

@@ -576,7 +576,7 @@ namespace evrirex.UControls
             // compared, so unsaved changes to a name or a port still go through.
             if ((int)Settings.Local.Print_Mode != this.ComboBox_PrintMode.SelectedIndex)
             {
-                Class.Extension.ShowMessage("请先保存配置再测试", this, 2);
+                Extension.ShowMessage("请先保存配置再测试", this, 2);
                 return;
             }
             // The escape sequences are written as literal backslash text, not as real control

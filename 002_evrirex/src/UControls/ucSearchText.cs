@@ -10,7 +10,7 @@ using DSkin.DirectUI;
 using DSkin.Shadow;
 using System.Drawing.Drawing2D;
 using HandleInformation;
-using HandleInformation.API;
+using static HandleInformation.API;
 
 namespace evrirex.UControls
 {
