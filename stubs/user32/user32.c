@@ -3,8 +3,10 @@
  * functions the project declares, answered from the X server through Xlib. An X window that has a
  * name (_NET_WM_NAME or WM_NAME: its text) stands for a Win32 window (HWND = X window id); X
  * windows without a name (a toolkit's client areas, an xterm's drawing area) are left out and
- * their children count as children of the nearest named window. Built with gcc and mapped to
- * "user32.dll" by <dllmap> in the assemblies' .config files.
+ * their children count as children of the nearest named window. The keyboard part: the low-level
+ * keyboard hook (WH_KEYBOARD_LL) from the RECORD extension, keybd_event through XTest, the focus.
+ * Built with gcc and mapped to "user32.dll" (and kernel32.dll's GetModuleHandle) by <dllmap> in
+ * the assemblies' .config files.
  */
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
@@ -372,4 +374,175 @@ intptr_t SendMessageW(intptr_t hwnd, unsigned int msg, intptr_t wparam, intptr_t
     }
     free(text);
     return n;
+}
+
+/* ---- 键盘：低级键盘钩子（XRecord）、模拟按键（XTest）、焦点 ---- */
+#include <X11/XKBlib.h>
+#include <X11/extensions/record.h>
+#include <X11/extensions/XTest.h>
+#include <X11/keysym.h>
+
+#define WH_KEYBOARD_LL 13
+#define WM_KEYDOWN 0x0100
+#define WM_KEYUP 0x0101
+#define WM_SYSKEYDOWN 0x0104
+#define WM_SYSKEYUP 0x0105
+#define KEYEVENTF_KEYUP 0x0002
+#define LLKHF_UP 0x80
+
+typedef intptr_t (*HOOKPROC)(int code, intptr_t wparam, intptr_t lparam);
+typedef struct { uint32_t vkCode, scanCode, flags, time; uintptr_t dwExtraInfo; } KBDLLHOOKSTRUCT;
+
+/* Win32 虚拟键码与 X keysym 的对照（字母、数字、F 键另算） */
+static const struct { unsigned int vk; KeySym sym; } keymap[] = {
+    { 0x08, XK_BackSpace }, { 0x09, XK_Tab }, { 0x0D, XK_Return }, { 0x0D, XK_KP_Enter },
+    { 0x1B, XK_Escape }, { 0x20, XK_space }, { 0x21, XK_Prior }, { 0x22, XK_Next },
+    { 0x23, XK_End }, { 0x24, XK_Home }, { 0x25, XK_Left }, { 0x26, XK_Up },
+    { 0x27, XK_Right }, { 0x28, XK_Down }, { 0x2D, XK_Insert }, { 0x2E, XK_Delete },
+    { 0xA0, XK_Shift_L }, { 0xA1, XK_Shift_R }, { 0xA2, XK_Control_L }, { 0xA3, XK_Control_R },
+    { 0xA4, XK_Alt_L }, { 0xA5, XK_Alt_R }, { 0xA4, XK_Meta_L }, { 0x10, XK_Shift_L },
+    { 0x11, XK_Control_L }, { 0x12, XK_Alt_L }, { 0xBA, XK_semicolon }, { 0xBB, XK_equal },
+    { 0xBC, XK_comma }, { 0xBD, XK_minus }, { 0xBE, XK_period }, { 0xBF, XK_slash },
+    { 0xC0, XK_grave }, { 0xDB, XK_bracketleft }, { 0xDC, XK_backslash }, { 0xDD, XK_bracketright },
+    { 0xDE, XK_apostrophe }, { 0x6A, XK_KP_Multiply }, { 0x6B, XK_KP_Add }, { 0x6D, XK_KP_Subtract },
+    { 0x6E, XK_KP_Decimal }, { 0x6F, XK_KP_Divide },
+};
+
+static unsigned int vk_from_keysym(KeySym s)
+{
+    if (s >= XK_a && s <= XK_z) return 'A' + (s - XK_a);
+    if (s >= XK_A && s <= XK_Z) return 'A' + (s - XK_A);
+    if (s >= XK_0 && s <= XK_9) return '0' + (s - XK_0);
+    if (s >= XK_KP_0 && s <= XK_KP_9) return 0x60 + (s - XK_KP_0);
+    if (s >= XK_F1 && s <= XK_F24) return 0x70 + (s - XK_F1);
+    for (unsigned int i = 0; i < sizeof keymap / sizeof keymap[0]; i++)
+        if (keymap[i].sym == s) return keymap[i].vk;
+    return 0;
+}
+
+static KeySym keysym_from_vk(unsigned int vk)
+{
+    if (vk >= 'A' && vk <= 'Z') return XK_a + (vk - 'A');
+    if (vk >= '0' && vk <= '9') return XK_0 + (vk - '0');
+    if (vk >= 0x60 && vk <= 0x69) return XK_KP_0 + (vk - 0x60);
+    if (vk >= 0x70 && vk <= 0x87) return XK_F1 + (vk - 0x70);
+    for (unsigned int i = 0; i < sizeof keymap / sizeof keymap[0]; i++)
+        if (keymap[i].vk == vk) return keymap[i].sym;
+    return NoSymbol;
+}
+
+static HOOKPROC hook;
+static Display *rec_ctl, *rec_data;
+static XRecordContext rec_ctx;
+static pthread_t hook_thread;
+static int alt_down;
+
+static void record_event(XPointer closure, XRecordInterceptData *data)
+{
+    (void)closure;
+    if (data->category == XRecordFromServer && data->data && hook) {
+        int type = data->data[0] & 0x7F;
+        KeyCode kc = data->data[1];
+        if (type == KeyPress || type == KeyRelease) {
+            KeySym sym = XkbKeycodeToKeysym(rec_ctl, kc, 0, 0);
+            KBDLLHOOKSTRUCT kb = { vk_from_keysym(sym), kc, type == KeyRelease ? LLKHF_UP : 0, (uint32_t)data->server_time, 0 };
+            if (sym == XK_Alt_L || sym == XK_Alt_R || sym == XK_Meta_L)
+                alt_down = type == KeyPress;
+            intptr_t msg = type == KeyPress ? (alt_down ? WM_SYSKEYDOWN : WM_KEYDOWN) : (alt_down ? WM_SYSKEYUP : WM_KEYUP);
+            if (kb.vkCode)
+                hook(0, msg, (intptr_t)&kb);
+        }
+    }
+    XRecordFreeData(data);
+}
+
+static void *record_loop(void *arg)
+{
+    (void)arg;
+    XRecordEnableContext(rec_data, rec_ctx, record_event, NULL);
+    return NULL;
+}
+
+/* 只支持 WH_KEYBOARD_LL：用 XRecord 收所有按键，在自己的线程里调用 lpfn */
+intptr_t SetWindowsHookExW(int id, HOOKPROC proc, intptr_t module, uint32_t thread)
+{
+    (void)module; (void)thread;
+    if (id != WH_KEYBOARD_LL || hook)
+        return 0;
+    rec_ctl = XOpenDisplay(NULL);
+    rec_data = XOpenDisplay(NULL);
+    if (!rec_ctl || !rec_data)
+        return 0;
+    XRecordRange *range = XRecordAllocRange();
+    range->device_events.first = KeyPress;
+    range->device_events.last = KeyRelease;
+    XRecordClientSpec clients = XRecordAllClients;
+    rec_ctx = XRecordCreateContext(rec_ctl, 0, &clients, 1, &range, 1);
+    XFree(range);
+    XSync(rec_ctl, False);
+    hook = proc;
+    pthread_create(&hook_thread, NULL, record_loop, NULL);
+    return 1;
+}
+
+int UnhookWindowsHookEx(intptr_t h)
+{
+    if (h != 1 || !hook)
+        return 0;
+    XRecordDisableContext(rec_ctl, rec_ctx);
+    XSync(rec_ctl, False);
+    pthread_join(hook_thread, NULL);
+    XRecordFreeContext(rec_ctl, rec_ctx);
+    XCloseDisplay(rec_data);
+    XCloseDisplay(rec_ctl);
+    hook = NULL;
+    return 1;
+}
+
+intptr_t CallNextHookEx(intptr_t h, int code, intptr_t wparam, intptr_t lparam)
+{
+    (void)h; (void)code; (void)wparam; (void)lparam;
+    return 0;
+}
+
+/* kernel32：本程序的模块句柄（钩子不需要它） */
+intptr_t GetModuleHandleW(const uint16_t *name) { (void)name; return 1; }
+
+/* 模拟按键：发给当前有焦点的窗口 */
+void keybd_event(unsigned char vk, unsigned char scan, uint32_t flags, uintptr_t extra)
+{
+    (void)scan; (void)extra;
+    pthread_mutex_lock(&lock);
+    KeySym sym = keysym_from_vk(vk);
+    KeyCode kc = sym == NoSymbol ? 0 : XKeysymToKeycode(display(), sym);
+    if (kc) {
+        XTestFakeKeyEvent(display(), kc, !(flags & KEYEVENTF_KEYUP), CurrentTime);
+        XFlush(display());
+    }
+    pthread_mutex_unlock(&lock);
+}
+
+intptr_t GetFocus(void)
+{
+    Window w;
+    int revert;
+    pthread_mutex_lock(&lock);
+    XGetInputFocus(display(), &w, &revert);
+    pthread_mutex_unlock(&lock);
+    return w > 1 ? (intptr_t)w : 0;
+}
+
+intptr_t GetForegroundWindow(void)
+{
+    return GetFocus();
+}
+
+int SetForegroundWindow(intptr_t hwnd)
+{
+    pthread_mutex_lock(&lock);
+    XRaiseWindow(display(), (Window)hwnd);
+    XSetInputFocus(display(), (Window)hwnd, RevertToParent, CurrentTime);
+    XFlush(display());
+    pthread_mutex_unlock(&lock);
+    return 1;
 }

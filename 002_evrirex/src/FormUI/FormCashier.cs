@@ -28,6 +28,8 @@ namespace evrirex.FormUI
         protected Label lb_status;
         protected FlowLayoutPanel panel_goods;
         private bool paying;
+        //打开收银窗口前有焦点的窗口（收银系统），清台按键发往它
+        private IntPtr posWindow;
 
         public FormCashier()
         {
@@ -186,6 +188,8 @@ namespace evrirex.FormUI
             fields["trace_no"] = traceNo;
             fields["money"] = amount;
             new Thread(() => Print.Certificate.PrintPay(fields)) { IsBackground = true }.Start();
+            if (Local.Callback_Enabled)
+                ReplayKeys(Convert.ToString(fields.ContainsKey("order_type") ? fields["order_type"] : ""));
         }
 
         private void UI(Action action)
@@ -194,10 +198,51 @@ namespace evrirex.FormUI
                 this.BeginInvoke(action);
         }
 
+        //付款码：16 到 24 位数字
+        public static bool IsPayCode(string code)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(code ?? "", @"^\d{16,24}$");
+        }
+
+        //扫码枪扫到付款码：填入；快速收银时有金额就直接收款
+        public void ScanCode(string code)
+        {
+            if (paying)
+                return;
+            tb_code.Text = code;
+            if (Local.Quick_Cashier && !string.IsNullOrWhiteSpace(tb_money.Text))
+                btn_pay.PerformClick();
+        }
+
+        //清台：按渠道把设置的按键依次发给收银系统
+        private void ReplayKeys(string orderType)
+        {
+            List<KeysModel> keys = orderType == "weixin" ? Local.Callback_Keyboard_WX : orderType == "alipay" ? Local.Callback_Keyboard_Ali : orderType == "unionpay" ? Local.Callback_Keyboard_Union : new List<KeysModel>();
+            IntPtr target = posWindow;
+            int interval = Local.Callback_Time;
+            new Thread(() =>
+            {
+                if (target != IntPtr.Zero)
+                    Keyboard.Native.SetForegroundWindow(target);
+                foreach (KeysModel k in keys)
+                {
+                    Thread.Sleep(interval);
+                    Utilities.InputSimulator.KeyPress(k.Key, k.RealKeyModifier);
+                }
+                Logs.WriteLine(Logs.LogType.info, "清台按键已发送:{0}个 窗口:{1}", keys.Count, target);
+            }) { IsBackground = true }.Start();
+        }
+
         //打开收银窗口（已打开时激活）
         public static FormCashier ShowSingle()
         {
-            FormCashier form = Application.OpenForms["FormCashier"] as FormCashier ?? new FormCashier();
+            FormCashier form = Application.OpenForms["FormCashier"] as FormCashier;
+            if (form == null)
+            {
+                form = new FormCashier();
+                try { form.posWindow = Keyboard.Native.GetForegroundWindow(); }
+                catch (Exception ex) { Logs.WriteLine(Logs.LogType.error, "GetForegroundWindow:{0}", ex.Message); }
+            }
             form.Show();
             form.Activate();
             return form;

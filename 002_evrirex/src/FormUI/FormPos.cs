@@ -56,6 +56,9 @@ namespace evrirex.FormUI
             Services.StartComToKey();
             MoneyRec.Service.AmountChanged += Service_AmountChanged;
             MoneyRec.Service.StartService();
+            Keyboard.KeyBoardClass.HotKeyPressed += KeyBoardClass_HotKeyPressed;
+            Keyboard.KeyBoardClass.CodeScanned += KeyBoardClass_CodeScanned;
+            Keyboard.KeyBoardClass.Start();
 
             timer = new Timer { Interval = 500 };
             timer.Tick += Timer_Tick;
@@ -65,6 +68,30 @@ namespace evrirex.FormUI
         protected override void SetVisibleCore(bool value)
         {
             base.SetVisibleCore(value && Local.FormPos_Visible);
+        }
+
+        //快捷键打开对应的窗口
+        private void KeyBoardClass_HotKeyPressed(string name)
+        {
+            Logs.WriteLine(Logs.LogType.info, "快捷键:{0}", name);
+            switch (name)
+            {
+                case "收款":
+                case "移动支付":
+                    FormCashier.ShowSingle();
+                    break;
+                case "退款":
+                    FormRefund.ShowSingle();
+                    break;
+            }
+        }
+
+        //扫到付款码：交给收银窗口（没打开时带金额打开）；收银窗口自己有焦点时由它的输入框接收
+        private void KeyBoardClass_CodeScanned(string code)
+        {
+            if (!FormCashier.IsPayCode(code) || Form.ActiveForm is FormCashier)
+                return;
+            FormCashier.ShowSingle().ScanCode(code);
         }
 
         //显示识别到的金额
@@ -111,6 +138,8 @@ namespace evrirex.FormUI
         {
             timer.Stop();
             MoneyRec.Service.AmountChanged -= Service_AmountChanged;
+            Keyboard.KeyBoardClass.HotKeyPressed -= KeyBoardClass_HotKeyPressed;
+            Keyboard.KeyBoardClass.CodeScanned -= KeyBoardClass_CodeScanned;
             base.OnFormClosed(e);
         }
     }
