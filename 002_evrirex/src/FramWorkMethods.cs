@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Speech.Synthesis;
 using System.Windows.Forms;
+using evrirex.Http;
 using evrirex.Model;
+using Newtonsoft.Json.Linq;
 
 namespace evrirex
 {
@@ -85,6 +89,80 @@ namespace evrirex
         public static string GetHotKeyCode(KeysModel keys)
         {
             return ((int)keys.RealKeyModifier).ToString() + "+" + ((int)keys.Key).ToString();
+        }
+    
+        //已安装的语音
+        public static List<string> Get_Voice_Installed()
+        {
+            List<string> list = new List<string>();
+            try
+            {
+                using (SpeechSynthesizer speech = new SpeechSynthesizer())
+                {
+                    foreach (InstalledVoice voice in speech.GetInstalledVoices())
+                        list.Add(voice.VoiceInfo.Name);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logs.WriteLine(Logs.LogType.error, "获取语音列表失败:{0}", ex.Message);
+            }
+            return list;
+        }
+
+        //语音合成播报，说完才返回
+        public static void PlaySpeak(string text, int rate, int volume, string voice)
+        {
+            try
+            {
+                using (SpeechSynthesizer speech = new SpeechSynthesizer())
+                {
+                    speech.Rate = rate;
+                    speech.Volume = volume;
+                    if (!string.IsNullOrWhiteSpace(voice))
+                        speech.SelectVoice(voice);
+                    Logs.WriteLine(Logs.LogType.info, "语音播报:{0} 语速:{1} 音量:{2} 语音:{3}", text, rate, volume, voice);
+                    speech.Speak(text);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logs.WriteLine(Logs.LogType.error, "语音播报失败:{0}", ex.Message);
+            }
+        }
+
+        //网络播报：支付服务器合成语音，下载后播放
+        public static void PlayWavOnline(string text)
+        {
+            string sRet, errMsg;
+            if (WebAPI.GetVoice(text, out sRet, out errMsg) != 1)
+            {
+                Logs.WriteLine(Logs.LogType.error, "获取网络语音失败:{0}", errMsg);
+                return;
+            }
+            try
+            {
+                JObject o = JObject.Parse(sRet);
+                if ((string)o["result_code"] != "success")
+                {
+                    Logs.WriteLine(Logs.LogType.error, "获取网络语音失败:{0}", (string)o["result_msg"]);
+                    return;
+                }
+                HttpItems item = new HttpItems { URL = (string)o["url"], Timeout = 10000 };
+                byte[] wav = new HttpHelper().GetHtmlByte(ref item);
+                if (wav == null)
+                {
+                    Logs.WriteLine(Logs.LogType.error, "下载网络语音失败:{0}", item.ErrMsg);
+                    return;
+                }
+                string file = Path.Combine(Path.GetTempPath(), "evrirex-voice.wav");
+                File.WriteAllBytes(file, wav);
+                Sound.SoundHelper.NewPlay(new List<string> { file });
+            }
+            catch (Exception ex)
+            {
+                Logs.WriteLine(Logs.LogType.error, "网络播报失败:{0}", ex.Message);
+            }
         }
     }
 }

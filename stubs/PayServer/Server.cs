@@ -148,11 +148,33 @@ namespace PayServer
                 case "/pay/micropay": return MicroPay(ParseForm(text));
                 case "/pay/query": return Query(ParseForm(text));
                 case "/pay/refund": return Refund(ParseForm(text));
+                case "/pay/voice": return Voice(ParseForm(text));
                 case "/api/auth": return Refuse("激活码无效");
                 case "/api/cdkey": return Refuse("本机未激活");
                 case "/api/products": return Refuse("未激活，不能获取商品");
             }
+            if (path.StartsWith("/voice/") && File.Exists(Path.Combine(VoiceFolder, Path.GetFileName(path))))
+                return File.ReadAllBytes(Path.Combine(VoiceFolder, Path.GetFileName(path)));
             return new JObject { { "result_code", "fail" }, { "result_msg", "不支持的接口:" + path } };
+        }
+
+        private string VoiceFolder
+        {
+            get { return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "voices"); }
+        }
+
+        //网络语音：espeak-ng 合成 wav，回答它的地址
+        private JObject Voice(Dictionary<string, string> f)
+        {
+            string text = Get(f, "text");
+            if (text.Length == 0)
+                return Refuse("没有要播报的文字");
+            Directory.CreateDirectory(VoiceFolder);
+            string name = MD5(text) + ".wav";
+            var info = new System.Diagnostics.ProcessStartInfo("espeak-ng", string.Format("-v cmn -w \"{0}\" \"{1}\"", Path.Combine(VoiceFolder, name), text.Replace("\"", ""))) { UseShellExecute = false };
+            using (var p = System.Diagnostics.Process.Start(info))
+                p.WaitForExit();
+            return new JObject { { "result_code", "success" }, { "url", string.Format("http://127.0.0.1:{0}/voice/{1}", Port, name) } };
         }
 
         private static JObject Refuse(string msg)

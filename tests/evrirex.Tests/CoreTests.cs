@@ -21,6 +21,7 @@ namespace evrirex.Tests
         public void Start_Init_WritesDefaultsIntoConfig()
         {
             Gvar.WriteProfileString("print_port", "");
+            Gvar.WriteProfileString("paysuccess_autoclose_time", "");
             SetingInit.Init();
             Assert.Equal(9100, Local.Print_Port);
             Assert.Equal("9100", Gvar.GetProfileString("print_port"));

@@ -188,8 +188,17 @@ namespace evrirex.FormUI
             fields["trace_no"] = traceNo;
             fields["money"] = amount;
             new Thread(() => Print.Certificate.PrintPay(fields)) { IsBackground = true }.Start();
+            string orderType = Convert.ToString(fields.ContainsKey("order_type") ? fields["order_type"] : "");
             if (Local.Callback_Enabled)
-                ReplayKeys(Convert.ToString(fields.ContainsKey("order_type") ? fields["order_type"] : ""));
+                ReplayKeys(orderType);
+            if (Local.Voice_Enabled)
+                Announce(orderType, amount);
+            if (Local.PaySuccess_AutoClose)
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = Math.Max(1, Local.PaySuccess_AutoClose_Time) * 1000 };
+                timer.Tick += (s, e) => { timer.Dispose(); if (!paying) this.Close(); };
+                timer.Start();
+            }
         }
 
         private void UI(Action action)
@@ -212,6 +221,29 @@ namespace evrirex.FormUI
             tb_code.Text = code;
             if (Local.Quick_Cashier && !string.IsNullOrWhiteSpace(tb_money.Text))
                 btn_pay.PerformClick();
+        }
+
+        //语音播报 "<渠道>收款<金额>元"
+        public static void Announce(string orderType, string amount)
+        {
+            string channel = orderType == "weixin" ? "微信支付收款" : orderType == "alipay" ? "支付宝收款" : orderType == "unionpay" ? "银联收款" : "收款";
+            new Thread(() =>
+            {
+                switch (Local.Voice_Mode)
+                {
+                    case Sound.VOICE_MODE.TTS:
+                        FramWorkMethods.PlaySpeak(channel + amount + "元", Local.Voice_Rate, Local.Voice_Volume, Local.Voice_Name);
+                        break;
+                    case Sound.VOICE_MODE.FILE:
+                        List<string> list = new List<string> { Sound.SoundHelper.GetFilePath(channel) };
+                        list.AddRange(Sound.SoundHelper.GetMoneyPath(decimal.Parse(amount, CultureInfo.InvariantCulture)));
+                        Sound.SoundHelper.NewPlay(list);
+                        break;
+                    case Sound.VOICE_MODE.NETWORK:
+                        FramWorkMethods.PlayWavOnline(channel + amount + "元");
+                        break;
+                }
+            }) { IsBackground = true }.Start();
         }
 
         //清台：按渠道把设置的按键依次发给收银系统

@@ -23,6 +23,7 @@ namespace evrirex.FormUI
             this.Controls.Add(tabs);
             AddPage("常用设置", new ucSettings());
             AddPage("收银设置", new ucCashier());
+            AddPage("提示设置", new ucTipInformation());
             AddPage("扫码设置", new ucScanCode());
         }
 
