@@ -47,14 +47,27 @@ namespace PayServer
         public int status;
         public int query_count;
         public string time_end;
+        public string create_time;
         public decimal refund_money;
         public List<RefundRecord> refunds = new List<RefundRecord>();
+    }
+
+    //班结：时段内的收款、退款汇总
+    public class Duty
+    {
+        public string duty_id;
+        public string shop_id;
+        public string device;
+        public string start_time;
+        public string end_time;
+        public Dictionary<string, string> summary = new Dictionary<string, string>();
     }
 
     public class Data
     {
         public List<Merchant> merchants = new List<Merchant>();
         public List<Order> orders = new List<Order>();
+        public List<Duty> duties = new List<Duty>();
     }
 
     public class Server
@@ -125,7 +138,7 @@ namespace PayServer
             {
                 try
                 {
-                    answer = Route(path, text);
+                    answer = path == "/upload/log" ? UploadLog(ctx.Request.ContentType, body) : Route(path, text);
                     Save();
                 }
                 catch (Exception ex)
@@ -149,6 +162,9 @@ namespace PayServer
                 case "/pay/query": return Query(ParseForm(text));
                 case "/pay/refund": return Refund(ParseForm(text));
                 case "/pay/voice": return Voice(ParseForm(text));
+                case "/query/orders": return SearchOrders(ParseForm(text));
+                case "/query/duty/create": return CreateDuty(ParseForm(text));
+                case "/query/duty/search": return SearchDuty(ParseForm(text));
                 case "/api/auth": return Refuse("激活码无效");
                 case "/api/cdkey": return Refuse("本机未激活");
                 case "/api/products": return Refuse("未激活，不能获取商品");
@@ -161,6 +177,115 @@ namespace PayServer
         private string VoiceFolder
         {
             get { return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "voices"); }
+        }
+
+        private static DateTime Time(string s)
+        {
+            DateTime t;
+            return DateTime.TryParseExact(s, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t) ? t : DateTime.MinValue;
+        }
+
+        private static bool InPeriod(string time, DateTime start, DateTime end)
+        {
+            DateTime t = Time(time);
+            return t >= start && t < end;
+        }
+
+        //订单明细：时段、状态（1 成功 2 支付中 0 失败 refund 有退款，空为全部），分页
+        private JObject SearchOrders(Dictionary<string, string> f)
+        {
+            DateTime start = Time(Get(f, "start")), end = Time(Get(f, "end"));
+            string status = Get(f, "orderStatus");
+            var list = data.orders.Where(o => o.shop_id == Get(f, "shopId") && (Get(f, "deviceId") == "" || o.device == Get(f, "deviceId"))
+                && InPeriod(o.create_time, start, end)
+                && (status == "" || (status == "refund" ? o.refund_money > 0 : o.status.ToString() == status)))
+                .OrderByDescending(o => o.create_time).ToList();
+            int pageIndex = Math.Max(1, int.TryParse(Get(f, "pageIndex"), out int pi) ? pi : 1);
+            int pageSize = Math.Max(1, int.TryParse(Get(f, "pageSize"), out int ps) ? ps : 10);
+            JArray orders = new JArray();
+            foreach (Order o in list.Skip((pageIndex - 1) * pageSize).Take(pageSize))
+                orders.Add(new JObject
+                {
+                    { "orderId", o.orderId }, { "out_trade_no", o.out_trade_no }, { "order_type", o.order_type },
+                    { "money", Money(o.money) }, { "refund_money", Money(o.refund_money) }, { "status", o.status.ToString() },
+                    { "create_time", o.create_time }, { "timeEnd", o.time_end ?? "" },
+                });
+            return new JObject { { "result_code", "success" }, { "total", list.Count }, { "orders", orders } };
+        }
+
+        //班结：从订单算出时段内各渠道的收款和退款
+        private JObject CreateDuty(Dictionary<string, string> f)
+        {
+            DateTime start = Time(Get(f, "start_time")), end = Time(Get(f, "end_time"));
+            if (end <= start)
+                return Refuse("班结时段不正确");
+            Duty duty = new Duty { duty_id = NewId("D"), shop_id = Get(f, "shop_id"), device = Get(f, "device"), start_time = Get(f, "start_time"), end_time = Get(f, "end_time") };
+            var paid = data.orders.Where(o => o.shop_id == duty.shop_id && o.device == duty.device && o.status == 1 && InPeriod(o.time_end, start, end)).ToList();
+            foreach (string channel in new[] { "weixin", "alipay", "unionpay" })
+            {
+                var c = paid.Where(o => o.order_type == channel).ToList();
+                duty.summary[channel + "_count"] = c.Count.ToString();
+                duty.summary[channel + "_money"] = Money(c.Sum(o => o.money));
+            }
+            var refunds = data.orders.Where(o => o.shop_id == duty.shop_id && o.device == duty.device).SelectMany(o => o.refunds).Where(r => InPeriod(r.time, start, end)).ToList();
+            duty.summary["refund_count"] = refunds.Count.ToString();
+            duty.summary["refund_money"] = Money(refunds.Sum(r => r.money));
+            duty.summary["total_count"] = paid.Count.ToString();
+            duty.summary["total_money"] = Money(paid.Sum(o => o.money));
+            duty.summary["net_money"] = Money(paid.Sum(o => o.money) - refunds.Sum(r => r.money));
+            data.duties.Add(duty);
+            return new JObject { { "result_code", "success" }, { "duty_id", duty.duty_id } };
+        }
+
+        //查班结：duty_id 的，或 is_last=1 时本设备最近一次
+        private JObject SearchDuty(Dictionary<string, string> f)
+        {
+            Duty duty = Get(f, "is_last") == "1"
+                ? data.duties.LastOrDefault(d => d.shop_id == Get(f, "shop_id") && d.device == Get(f, "device"))
+                : data.duties.FirstOrDefault(d => d.duty_id == Get(f, "duty_id"));
+            if (duty == null)
+                return Refuse("没有班结记录");
+            JObject d = new JObject { { "duty_id", duty.duty_id }, { "start_time", duty.start_time }, { "end_time", duty.end_time } };
+            foreach (var item in duty.summary)
+                d[item.Key] = item.Value;
+            return new JObject { { "result_code", "success" }, { "duty", d } };
+        }
+
+        //日志上传（multipart/form-data）：文件存到数据文件旁的 logs/<path>/ 下
+        private JObject UploadLog(string contentType, byte[] body)
+        {
+            Match b = Regex.Match(contentType ?? "", "boundary=(.+)$");
+            if (!b.Success)
+                return Refuse("不是 multipart/form-data");
+            string text = Encoding.GetEncoding(28591).GetString(body);
+            string path = "", fileName = null;
+            byte[] file = null;
+            foreach (string part in text.Split(new[] { "--" + b.Groups[1].Value }, StringSplitOptions.None))
+            {
+                int split = part.IndexOf("\r\n\r\n");
+                if (split < 0)
+                    continue;
+                string head = part.Substring(0, split);
+                string content = part.Substring(split + 4);
+                if (content.EndsWith("\r\n"))
+                    content = content.Substring(0, content.Length - 2);
+                Match name = Regex.Match(head, "name=\"([^\"]*)\"(; filename=\"([^\"]*)\")?");
+                if (!name.Success)
+                    continue;
+                if (name.Groups[3].Success)
+                {
+                    fileName = Path.GetFileName(name.Groups[3].Value);
+                    file = Encoding.GetEncoding(28591).GetBytes(content);
+                }
+                else if (name.Groups[1].Value == "path")
+                    path = content;
+            }
+            if (file == null || string.IsNullOrEmpty(fileName))
+                return Refuse("没有日志文件");
+            string folder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "logs", Regex.Replace(path, @"[^\w/-]", "_").Trim('/'));
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, fileName), file);
+            return new JObject { { "result_code", "success" }, { "result_msg", "已保存 " + path + "/" + fileName + " " + file.Length + " 字节" } };
         }
 
         //网络语音：espeak-ng 合成 wav，回答它的地址
@@ -295,6 +420,7 @@ namespace PayServer
                 evrirex_order_id = Get(f, "evrirex_order_id"),
                 order_type = type,
                 money = money,
+                create_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                 detail = Get(f, "detail"),
             };
             data.orders.Add(order);

@@ -34,6 +34,9 @@ namespace evrirex.FormUI
             menu = new ContextMenuStrip();
             menu.Items.Add("收款", null, (s, e) => FormCashier.ShowSingle()).Name = "menu_pay";
             menu.Items.Add("退款", null, (s, e) => FormRefund.ShowSingle()).Name = "menu_refund";
+            menu.Items.Add("明细", null, (s, e) => FormDetails.ShowSingle()).Name = "menu_details";
+            menu.Items.Add("班结", null, (s, e) => FormShift.ShowSingle()).Name = "menu_shift";
+            menu.Items.Add("上传日志", null, (s, e) => UploadLog()).Name = "menu_uploadlog";
             menu.Items.Add("设置", null, (s, e) => FormSettings.ShowSingle()).Name = "menu_settings";
             menu.Items.Add("退出", null, (s, e) => Application.Exit()).Name = "menu_exit";
 
@@ -83,6 +86,12 @@ namespace evrirex.FormUI
                 case "退款":
                     FormRefund.ShowSingle();
                     break;
+                case "明细":
+                    FormDetails.ShowSingle();
+                    break;
+                case "班结":
+                    FormShift.ShowSingle();
+                    break;
             }
         }
 
@@ -92,6 +101,36 @@ namespace evrirex.FormUI
             if (!FormCashier.IsPayCode(code) || Form.ActiveForm is FormCashier)
                 return;
             FormCashier.ShowSingle().ScanCode(code);
+        }
+
+        //上传今天的日志
+        public void UploadLog()
+        {
+            new System.Threading.Thread(() =>
+            {
+                string msg;
+                try
+                {
+                    string file = System.IO.Path.Combine(Logs.LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+                    byte[] bytes;
+                    using (var fs = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
+                    using (var ms = new System.IO.MemoryStream())
+                    {
+                        fs.CopyTo(ms);
+                        bytes = ms.ToArray();
+                    }
+                    string sRet, errMsg;
+                    string cdkey = Gvar.GetProfileString("active_code");
+                    int code = Http.WebAPI.UploadLog(string.IsNullOrEmpty(cdkey) ? Gvar.Machine : cdkey, bytes, System.IO.Path.GetFileName(file), out sRet, out errMsg);
+                    msg = code == 1 && sRet.Contains("\"success\"") ? "日志上传成功" : "日志上传失败:" + (code == 1 ? sRet : errMsg);
+                }
+                catch (Exception ex)
+                {
+                    msg = "日志上传失败:" + ex.Message;
+                }
+                Logs.WriteLine(Logs.LogType.info, msg);
+                this.BeginInvoke(new Action(() => msg.ShowMessage(this, 3)));
+            }) { IsBackground = true }.Start();
         }
 
         //显示识别到的金额

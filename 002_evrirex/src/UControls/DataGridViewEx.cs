@@ -92,8 +92,8 @@ namespace evrirex.UControls
                 b_Havenext = total > pagesize * (index + 1);
                 if (PageChangeEvent != null)
                 {
-                    // The page count is total / pagesize + 1; 25 rows at 10 per page give 3.
-                    PageChangeEvent(string.Format(str_pageinfo_format, index + 1, total / pagesize + 1, pagesize));
+                    // The page count rounds up: 25 rows at 10 per page give 3, 20 rows give 2.
+                    PageChangeEvent(string.Format(str_pageinfo_format, index + 1, PageCount, pagesize));
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace evrirex.UControls
                 // page's one-based number. Going back from page 3 reports page 2.
                 if (PageChangeEvent != null)
                 {
-                    PageChangeEvent(string.Format(str_pageinfo_format, index, total / pagesize + 1, pagesize));
+                    PageChangeEvent(string.Format(str_pageinfo_format, index, PageCount, pagesize));
                 }
                 index--;
                 dv_current.RowFilter = string.Format(str_filter, index * pagesize, (index + 1) * pagesize);
@@ -147,7 +147,7 @@ namespace evrirex.UControls
                         id++;
                     }
                     this.dv_current.Table = this.dt_Current;
-                    this.dv_current.RowFilter = string.Format(str_filter, index, (index + pagesize));
+                    this.dv_current.RowFilter = string.Format(str_filter, index * pagesize, (index + 1) * pagesize);
                     this.DataSource = this.dv_current;
                     // The grid creates the column only once DataSource is set, so hiding it has to
                     // come after that.
@@ -158,7 +158,7 @@ namespace evrirex.UControls
                     b_Havenext = total > pagesize * (index + 1);
                     if (PageChangeEvent != null)
                     {
-                        PageChangeEvent(string.Format(str_pageinfo_format, index + 1, total / pagesize + 1, pagesize));
+                        PageChangeEvent(string.Format(str_pageinfo_format, index + 1, PageCount, pagesize));
                     }
                 }
             }
@@ -166,6 +166,12 @@ namespace evrirex.UControls
             {
                 return this.dt_Current;
             }
+        }
+
+        //页数（至少 1 页）
+        private int PageCount
+        {
+            get { return Math.Max(1, (total + pagesize - 1) / pagesize); }
         }
 
         [Category("分页预览数据"), Description("分页预览数据每页显示的记录数量"), Browsable(true)]
