@@ -90,6 +90,8 @@ namespace evrirex.Tests
                 form.Show();
                 TextBox summary = (TextBox)form.Controls["tb_summary"];
                 Assert.True(WaitFor(() => summary.Text == "还没有班结记录"));
+                // 时段为 [开始, 结束)，按秒计：与班结同一秒的订单进下一班
+                WaitFor(() => false, 1100);
                 form.CloseShift();
                 Assert.True(WaitFor(() => summary.Text.StartsWith("班结单号")));
                 Assert.Contains("微信: 2 笔 3.00 元", summary.Text);
