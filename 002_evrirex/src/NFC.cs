@@ -131,6 +131,11 @@ namespace evrirex
             {
                 if (!DownLoadFile())
                     return;
+                if (Security.MD5Helper.GetMD5HashFromFile(module_file) != Settings.Local.Ali_NFC_Data.module_md5)
+                {
+                    Logs.WriteLine(Logs.LogType.error, "nfc module md5 mismatch, not loaded");
+                    return;
+                }
             }
             AliNFC = Assembly.LoadFrom(module_file);
             if (AliNFC == null)
@@ -194,6 +199,29 @@ namespace evrirex
                 name,app_id,app_version,app_sign_key,sdk_version,download,
                 md5,proxy_ip,proxy_port,delegateInitProcess, delegateInitFinish });
 
+        }
+
+        private static bool showing;
+
+        //显示金额：设备上没有金额时 show，有时 update
+        public static void ShowAmount(string amount)
+        {
+            if (!InitSuccess)
+                return;
+            if (showing)
+                Update(amount);
+            else
+                Show(amount);
+            showing = true;
+        }
+
+        //收起设备上的金额
+        public static void PopAmount()
+        {
+            if (!InitSuccess || !showing)
+                return;
+            showing = false;
+            Pop();
         }
 
         public static void Show(string amout)

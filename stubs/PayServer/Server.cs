@@ -169,9 +169,17 @@ namespace PayServer
                 case "/api/cdkey": return Refuse("本机未激活");
                 case "/api/products": return Refuse("未激活，不能获取商品");
             }
+            if (path == "/module/ALI_NFC.dll")
+                return File.ReadAllBytes(ModuleFile);
             if (path.StartsWith("/voice/") && File.Exists(Path.Combine(VoiceFolder, Path.GetFileName(path))))
                 return File.ReadAllBytes(Path.Combine(VoiceFolder, Path.GetFileName(path)));
             return new JObject { { "result_code", "fail" }, { "result_msg", "不支持的接口:" + path } };
+        }
+
+        //四合一设备 SDK 模块（module_download 指向 /module/ALI_NFC.dll，module_md5 为它的 MD5）
+        public static string ModuleFile
+        {
+            get { return Path.Combine(Path.GetDirectoryName(typeof(Server).Assembly.Location), "module", "ALI_NFC.dll"); }
         }
 
         private string VoiceFolder

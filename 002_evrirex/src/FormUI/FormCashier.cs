@@ -58,6 +58,10 @@ namespace evrirex.FormUI
             this.ActiveControl = string.IsNullOrEmpty(tb_money.Text) ? tb_money : tb_code;
             MoneyRec.Service.AmountChanged += Service_AmountChanged;
             this.FormClosed += (s, e) => MoneyRec.Service.AmountChanged -= Service_AmountChanged;
+            //四合一设备显示收款金额，关闭时收起
+            tb_money.TextChanged += (s, e) => { if (IsAmount(tb_money.Text)) NFC.ShowAmount(tb_money.Text.Trim()); };
+            this.Shown += (s, e) => { if (IsAmount(tb_money.Text)) NFC.ShowAmount(tb_money.Text.Trim()); };
+            this.FormClosed += (s, e) => NFC.PopAmount();
         }
 
         //金额识别读到新金额：收款中不改
@@ -205,6 +209,12 @@ namespace evrirex.FormUI
         {
             if (!this.IsDisposed)
                 this.BeginInvoke(action);
+        }
+
+        private static bool IsAmount(string text)
+        {
+            decimal money;
+            return decimal.TryParse((text ?? "").Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out money) && money > 0;
         }
 
         //付款码：16 到 24 位数字

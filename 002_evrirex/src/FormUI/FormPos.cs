@@ -138,6 +138,7 @@ namespace evrirex.FormUI
         {
             if (!this.IsDisposed && this.IsHandleCreated)
                 this.BeginInvoke(new Action(() => lb_title.Text = "收银助手 ¥" + amount));
+            NFC.ShowAmount(amount);
         }
 
         private void Timer_Tick(object sender, EventArgs e)
