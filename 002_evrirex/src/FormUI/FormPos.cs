@@ -174,13 +174,17 @@ namespace evrirex.FormUI
             Local.FormStartLocation = this.Location;
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        //关闭或释放时停掉定时器、退订事件
+        protected override void Dispose(bool disposing)
         {
-            timer.Stop();
-            MoneyRec.Service.AmountChanged -= Service_AmountChanged;
-            Keyboard.KeyBoardClass.HotKeyPressed -= KeyBoardClass_HotKeyPressed;
-            Keyboard.KeyBoardClass.CodeScanned -= KeyBoardClass_CodeScanned;
-            base.OnFormClosed(e);
+            if (disposing)
+            {
+                timer.Dispose();
+                MoneyRec.Service.AmountChanged -= Service_AmountChanged;
+                Keyboard.KeyBoardClass.HotKeyPressed -= KeyBoardClass_HotKeyPressed;
+                Keyboard.KeyBoardClass.CodeScanned -= KeyBoardClass_CodeScanned;
+            }
+            base.Dispose(disposing);
         }
     }
 }
