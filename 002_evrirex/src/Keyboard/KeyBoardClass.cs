@@ -91,7 +91,10 @@ namespace Keyboard
                     if (got && (osk == null || osk.HasExited))
                         osk = Process.Start(Environment.OSVersion.Platform == PlatformID.Win32NT ? "osk.exe" : "xvkbd");
                     else if (!got && osk != null && !osk.HasExited)
+                    {
                         osk.Kill();
+                        osk = null;
+                    }
                 }
                 catch (Exception ex)
                 {
