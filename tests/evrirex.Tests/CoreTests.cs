@@ -20,6 +20,9 @@ namespace evrirex.Tests
         [Fact]
         public void Start_Init_WritesDefaultsIntoConfig()
         {
+            // 如同新装：没有这两行（Local 的缓存先改成别的值，Init 才会写回默认值）
+            Local.Print_Port = 1;
+            Local.PaySuccess_AutoClose_Time = 1;
             Gvar.WriteProfileString("print_port", "");
             Gvar.WriteProfileString("paysuccess_autoclose_time", "");
             SetingInit.Init();
