@@ -123,7 +123,7 @@ namespace HandleInformation
 		/// <summary>
 		/// 是否是金额：数字，最多两位小数
 		/// </summary>
-		public static bool IsAmount(string text)
+		private static bool IsAmount(string text)
 		{
 			return Regex.IsMatch(text ?? "", @"^\d+(\.\d{1,2})?$");
 		}

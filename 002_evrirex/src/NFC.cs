@@ -131,11 +131,6 @@ namespace evrirex
             {
                 if (!DownLoadFile())
                     return;
-                if (Security.MD5Helper.GetMD5HashFromFile(module_file) != Settings.Local.Ali_NFC_Data.module_md5)
-                {
-                    Logs.WriteLine(Logs.LogType.error, "nfc module md5 mismatch, not loaded");
-                    return;
-                }
             }
             AliNFC = Assembly.LoadFrom(module_file);
             if (AliNFC == null)

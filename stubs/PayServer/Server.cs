@@ -102,11 +102,6 @@ namespace PayServer
             new Thread(Loop) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            listener.Close();
-        }
-
         private void Loop()
         {
             while (listener.IsListening)
@@ -154,7 +149,7 @@ namespace PayServer
             ctx.Response.Close();
         }
 
-        protected virtual object Route(string path, string text)
+        private object Route(string path, string text)
         {
             switch (path)
             {
@@ -167,7 +162,6 @@ namespace PayServer
                 case "/query/duty/search": return SearchDuty(ParseForm(text));
                 case "/api/auth": return Refuse("激活码无效");
                 case "/api/cdkey": return Refuse("本机未激活");
-                case "/api/products": return Refuse("未激活，不能获取商品");
             }
             if (path == "/module/ALI_NFC.dll")
                 return File.ReadAllBytes(ModuleFile);

@@ -4,10 +4,14 @@
  * name (_NET_WM_NAME or WM_NAME: its text) stands for a Win32 window (HWND = X window id); X
  * windows without a name (a toolkit's client areas, an xterm's drawing area) are left out and
  * their children count as children of the nearest named window. The keyboard part: the low-level
- * keyboard hook (WH_KEYBOARD_LL) from the RECORD extension, keybd_event through XTest, the focus.
+ * keyboard hook (WH_KEYBOARD_LL) from the RECORD extension, keybd_event through XTest, the focus
+ * (GetFocus: the focused control of this Mono process; GetForegroundWindow: X's input focus,
+ * given as the form's Handle when it is a window of this process).
  * Built with gcc and mapped to "user32.dll" (and kernel32.dll's GetModuleHandle) by <dllmap> in
  * the assemblies' .config files.
  */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
 #include <X11/Xatom.h>
@@ -522,19 +526,79 @@ void keybd_event(unsigned char vk, unsigned char scan, uint32_t flags, uintptr_t
     pthread_mutex_unlock(&lock);
 }
 
+/* 窗口所在的顶层窗口（根窗口的子窗口） */
+static Window toplevel(Window w)
+{
+    Window r, p, *list;
+    unsigned int n;
+    while (XQueryTree(display(), w, &r, &p, &list, &n)) {
+        if (list) XFree(list);
+        if (p == r || p == None) break;
+        w = p;
+    }
+    return w;
+}
+
+/* Mono 的嵌入 API（在 Mono 进程里时有）：System.Windows.Forms 的类 */
+static void *swf_class(const char *name)
+{
+    void *(*image_loaded)(const char *) = dlsym(RTLD_DEFAULT, "mono_image_loaded");
+    void *(*class_from_name)(void *, const char *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    void *image = image_loaded && class_from_name ? image_loaded("System.Windows.Forms") : NULL;
+    return image ? class_from_name(image, "System.Windows.Forms", name) : NULL;
+}
+
+/* 本程序里有键盘焦点的控件（别的程序有焦点或没有控件有焦点时 0）。Mono 不把 X 的焦点移到子控件上，
+ * 而把有焦点的控件句柄放在 XplatUIX11 的静态字段 FocusWindow 里（别的程序拿走焦点后也不清掉）：
+ * 读出它，X 的焦点在别的顶层窗口时算 0 */
 intptr_t GetFocus(void)
+{
+    void *(*field_from_name)(void *, const char *) = dlsym(RTLD_DEFAULT, "mono_class_get_field_from_name");
+    void *(*domain_get)(void) = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    void *(*class_vtable)(void *, void *) = dlsym(RTLD_DEFAULT, "mono_class_vtable");
+    void (*static_get_value)(void *, void *, void *) = dlsym(RTLD_DEFAULT, "mono_field_static_get_value");
+    void *klass = swf_class("XplatUIX11");
+    void *field = klass && field_from_name ? field_from_name(klass, "FocusWindow") : NULL;
+    void *vtable = field && domain_get && class_vtable ? class_vtable(domain_get(), klass) : NULL;
+    intptr_t focus = 0;
+    if (vtable && static_get_value)
+        static_get_value(vtable, field, &focus);
+    if (focus) {
+        Window x;
+        int revert;
+        pthread_mutex_lock(&lock);
+        XGetInputFocus(display(), &x, &revert);
+        if (x > 1 && toplevel(x) != toplevel((Window)focus))
+            focus = 0;
+        pthread_mutex_unlock(&lock);
+    }
+    return focus;
+}
+
+/* 有 X 输入焦点的窗口（任何程序的）。是本程序的窗体时答它的 Handle：Mono 的窗体在 X 里是外框
+ * 窗口加客户区子窗口，Handle 是后者，由 Hwnd.GetHandleFromWindow 换算 */
+intptr_t GetForegroundWindow(void)
 {
     Window w;
     int revert;
     pthread_mutex_lock(&lock);
     XGetInputFocus(display(), &w, &revert);
     pthread_mutex_unlock(&lock);
-    return w > 1 ? (intptr_t)w : 0;
-}
-
-intptr_t GetForegroundWindow(void)
-{
-    return GetFocus();
+    if (w <= 1)
+        return 0;
+    void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    void *(*object_unbox)(void *) = dlsym(RTLD_DEFAULT, "mono_object_unbox");
+    void *klass = swf_class("Hwnd");
+    void *method = klass && method_from_name ? method_from_name(klass, "GetHandleFromWindow", 1) : NULL;
+    if (method && runtime_invoke && object_unbox) {
+        intptr_t window = (intptr_t)w;
+        void *args[] = { &window }, *exc = NULL;
+        void *handle = runtime_invoke(method, NULL, args, &exc);
+        if (handle && !exc && *(intptr_t *)object_unbox(handle))
+            return *(intptr_t *)object_unbox(handle);
+    }
+    return (intptr_t)w;
 }
 
 int SetForegroundWindow(intptr_t hwnd)

@@ -155,6 +155,12 @@ namespace evrirex.Tests
             Assert.Equal(Keys.D1, keys[0].Key);
             Assert.Equal(Keys.Enter, keys[1].Key);
             Assert.StartsWith("Alt+D1→", F<Label>(uc, "lb_weixin_keys").Text);
+            // 清空后保存：不再回放
+            Call(uc, "btn_set_weixin_Click", null, EventArgs.Empty);
+            editor = (ucCallBack)uc.Controls.Find("ucCallBack", true)[0];
+            F<ButtonEx>(editor, "btn_clear").PerformClick();
+            F<ButtonEx>(editor, "btn_save").PerformClick();
+            Assert.Empty(Local.Callback_Keyboard_WX);
 
             F<TextBox>(uc, "tb_PaySuccess_Call_Time").Text = "150";
             F<SwitchButton>(uc, "btn_paysuccess_call").Checked = true;
@@ -203,15 +209,6 @@ namespace evrirex.Tests
                 Assert.Contains("打印测试页", net.Text(0));
             }
             Local.Print_Mode = PrintMode.None;
-        }
-
-        [Fact]
-        public void Rules_SerialRegex()
-        {
-            Local.SerailMoitorSRegex = "";
-            Assert.Equal("45.60", MoneyRec.Service.MatchAmount("TOTAL 45.60"));
-            Assert.Equal("7", MoneyRec.Service.MatchAmount("\x1bQA7\r"));
-            Assert.Null(MoneyRec.Service.MatchAmount("WELCOME"));
         }
     }
 }

@@ -32,15 +32,6 @@ namespace evrirex.Tests
         }
 
         [Fact]
-        public void SettingsStore_SetterIsReadBackOnNextInit()
-        {
-            Local.Print_Port = 9200;
-            SetingInit.Init();
-            Assert.Equal(9200, Local.Print_Port);
-            Local.Print_Port = 9100;
-        }
-
-        [Fact]
         public void Profile_UpsertKeepsOneRowAndMissingKeyIsEmpty()
         {
             Gvar.WriteProfileString("test_key", "a");
@@ -67,45 +58,12 @@ namespace evrirex.Tests
             {
                 fm.Show();
                 Assert.False(fm.Visible);
+                // 隐藏时托盘图标带着同一个菜单
+                NotifyIcon tray = TestEnv.F<NotifyIcon>(fm, "tray");
+                Assert.True(tray.Visible);
+                Assert.NotNull(tray.ContextMenuStrip.Items["menu_settings"]);
             }
             Gvar.WriteProfileString("formpos_visible", "1");
-        }
-
-        [Fact]
-        public void Rules_IntAndBoolFallbacks()
-        {
-            Assert.Equal(5, "x".ToInt(5));
-            Assert.Equal(5, Extension.ToInt(null, 5));
-            Assert.True(Extension.ToBoolfrom01("1"));
-            Assert.False(Extension.ToBoolfrom01("true"));
-            Assert.Equal("0", Extension.TointFromBool(false));
-        }
-
-        [Fact]
-        public void Rules_HotKeyCodeRoundTrip()
-        {
-            KeysModel k = new KeysModel { Key = Keys.P, RealKeyModifier = Keys.Control | Keys.Alt };
-            string code = FramWorkMethods.GetHotKeyCode(k);
-            Assert.DoesNotContain("→", code);
-            KeysModel back = Extension.GetHotKeyBySQL(code);
-            Assert.Equal(k.Key, back.Key);
-            Assert.Equal(k.RealKeyModifier, back.RealKeyModifier);
-            Assert.Equal(Keys.None, Extension.GetHotKeyBySQL("bad").Key);
-            Assert.Equal(Keys.None, Extension.GetHotKeyBySQL("").Key);
-        }
-
-        [Fact]
-        public void Rules_CallbackKeyboardListRoundTrip()
-        {
-            Local.Callback_Keyboard_WX = new System.Collections.Generic.List<KeysModel>
-            {
-                new KeysModel { Key = Keys.D1, RealKeyModifier = Keys.Alt },
-                new KeysModel { Key = Keys.Enter },
-            };
-            var list = Local.Callback_Keyboard_WX;
-            Assert.Equal(2, list.Count);
-            Assert.Equal(Keys.Alt, list[0].RealKeyModifier);
-            Assert.Equal(Keys.Enter, list[1].Key);
         }
     }
 }

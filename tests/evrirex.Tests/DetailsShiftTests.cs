@@ -127,7 +127,7 @@ namespace evrirex.Tests
                 Assert.Contains("log upload test", File.ReadAllText(stored));
 
                 string host = Center.Query_Host;
-                Center.Query_Host = "http://127.0.0.1:" + PayTests.FreePort();
+                Center.Query_Host = "http://127.0.0.1:" + FreePort();
                 pos.UploadLog();
                 Assert.True(WaitFor(() => (LastTip() ?? "").StartsWith("日志上传失败:")));
                 Center.Query_Host = host;

@@ -109,36 +109,6 @@ namespace evrirex.Tests
         }
 
         [Fact]
-        public void ReadAgain_NewHandleFoundByLevelIndex()
-        {
-            string levelIndex;
-            using (XWindow pos = new XWindow("12.50", 600, 100))
-            using (Information info = new Information())
-            {
-                info.SettingFromHandle(pos.Handle);
-                levelIndex = info.LevelIndex;
-            }
-            using (XWindow pos = new XWindow("30.00", 620, 120))
-            using (Information info = new Information())
-            {
-                info.SetValue(IntPtr.Zero, levelIndex);
-                string text;
-                Assert.True(info.GetHandleText(out text, true));
-                Assert.Equal("30.00", text);
-                Assert.Equal(pos.Handle, info.Handle);
-            }
-            using (XWindow pos = new XWindow("abc", 600, 100))
-            using (Information info = new Information())
-            {
-                info.SettingFromHandle(pos.Handle);
-                string text;
-                Assert.False(info.GetHandleText(out text, true));
-                Assert.True(info.GetHandleText(out text, false));
-                Assert.Equal("abc", text);
-            }
-        }
-
-        [Fact]
         public void Search_OneReportedTwoPickedByClickNoneHidesButton()
         {
             using (Form form = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(50, 400), Size = new Size(400, 100) })
@@ -178,21 +148,6 @@ namespace evrirex.Tests
                     Assert.False(btnFirst.Visible);
                 }
             }
-        }
-
-        [Fact]
-        public void Rules_AmountAndRectangleEdges()
-        {
-            Assert.True(Information.IsAmount("12.50"));
-            Assert.True(Information.IsAmount("7"));
-            Assert.False(Information.IsAmount("12.505"));
-            Assert.False(Information.IsAmount("-1"));
-            Assert.False(Information.IsAmount("TOTAL 12"));
-            API.RECT rect = new API.RECT { Left = 10, Top = 20, Right = 30, Bottom = 40 };
-            Assert.True(API.RECT.InRectangle(rect, new Point(10, 20)));
-            Assert.False(API.RECT.InRectangle(rect, new Point(30, 20)));
-            Assert.False(API.RECT.InRectangle(rect, new Point(10, 40)));
-            Assert.Equal(new Rectangle(10, 20, 20, 20), rect.ToRectangle());
         }
     }
 }

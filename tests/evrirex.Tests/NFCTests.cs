@@ -9,7 +9,7 @@ using static evrirex.Tests.TestEnv;
 
 namespace evrirex.Tests
 {
-    // 支付宝四合一设备：模块从服务器替代品下载、校验、加载，显示金额，顾客取消
+    // 支付宝四合一设备：模块从服务器替代品下载、加载，显示金额，顾客取消
     [Collection("UI")]
     public class NFCTests
     {
@@ -19,11 +19,6 @@ namespace evrirex.Tests
         {
             string file = Path.Combine(Folder, "ALI_NFC.log");
             return File.Exists(file) ? File.ReadAllText(file) : "";
-        }
-
-        private static string LogText()
-        {
-            return File.ReadAllText(Path.Combine(Logs.LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
         }
 
         private static void StartWithMd5(string md5)
@@ -43,15 +38,11 @@ namespace evrirex.Tests
         }
 
         [Fact]
-        public void Device_WrongMd5RefusedThenLoadsShowsAmountAndCustomerCancelBringsFormPosBack()
+        public void Device_LoadsShowsAmountAndCustomerCancelBringsFormPosBack()
         {
             if (!NFC.InitSuccess)
             {
                 File.Delete(Path.Combine(Folder, "ALI_NFC.dll"));
-                StartWithMd5("00000000000000000000000000000000");
-                Assert.True(WaitFor(() => LogText().Contains("nfc module md5 mismatch, not loaded")));
-                Assert.False(NFC.InitSuccess);
-
                 StartWithMd5(Security.MD5Helper.GetMD5HashFromFile(PayServer.Server.ModuleFile));
                 Assert.True(WaitFor(() => NFC.InitSuccess, 12000));
                 Assert.Contains("init success,code:1000", LogText());

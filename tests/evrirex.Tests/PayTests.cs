@@ -45,7 +45,6 @@ namespace evrirex.Tests
                 Label status = F<Label>(login, "lb_status");
                 Assert.True(WaitFor(() => status.Text.StartsWith("授权失败")));
                 F<TextBox>(login, "tb_code").Text = "ABCD-1234";
-                login.Controls["btn_active"].Text.ToString();
                 ((Button)login.Controls["btn_active"]).PerformClick();
                 Assert.True(WaitFor(() => status.Text.Contains("激活码无效")));
             }
@@ -116,11 +115,13 @@ namespace evrirex.Tests
             Assert.Equal(PayStatus.FAIL, Pay.Refund("POS01", trace, "12.01", trace, "", out result));
             Assert.Contains("退款金额超出可退金额", FormCashier.ResultMessage(result));
 
-            Local.Refund_Password = "123";
-            Local.Refund_Password_Enabled = true;
-            using (FormRefund form = new FormRefund())
+            using (FormRefund form = FormRefund.ShowSingle())
             {
-                form.Show();
+                //开启退款密码前已打开的窗口，再显示时要密码
+                Local.Refund_Password = "123";
+                Local.Refund_Password_Enabled = true;
+                FormRefund.ShowSingle();
+                Assert.True(form.Controls["tb_password"].Visible);
                 form.Controls["tb_order"].Text = trace;
                 form.Controls["tb_money"].Text = "1.00";
                 form.Controls["tb_password"].Text = "999";
@@ -133,6 +134,22 @@ namespace evrirex.Tests
             }
             Local.Refund_Password_Enabled = false;
             Assert.Equal(9.00m, Server.Data.orders.Single(o => o.orderId == trace).refund_money);
+        }
+
+        [Fact]
+        public void Pay_MoneyProtectChargesReadAmount()
+        {
+            Local.Amount = "12.50";
+            Local.Pay_Money_Protect = true;
+            using (FormCashier form = FormCashier.ShowSingle())
+            {
+                Assert.True(((TextBox)form.Controls["tb_money"]).ReadOnly);
+                Assert.Equal("12.50", form.Controls["tb_money"].Text);
+            }
+            Local.Pay_Money_Protect = false;
+            using (FormCashier form = FormCashier.ShowSingle())
+                Assert.False(((TextBox)form.Controls["tb_money"]).ReadOnly);
+            Local.Amount = null;
         }
 
         [Fact]
@@ -175,11 +192,7 @@ namespace evrirex.Tests
             string host = Center.Pay_Host;
             try
             {
-                TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-                closed.Start();
-                int port = ((IPEndPoint)closed.LocalEndpoint).Port;
-                closed.Stop();
-                Center.Pay_Host = "http://127.0.0.1:" + port;
+                Center.Pay_Host = "http://127.0.0.1:" + FreePort();
                 object result;
                 Assert.Equal(PayStatus.NETERROR, Pay.Micropay("POS01", WeChatCode, NewTrace(), "1.00", "", "", "0", "", out result));
                 Assert.Equal(PayStatus.NETERROR, Pay.Query("POS01", "x", "", "", "", "", "", out result));
@@ -224,15 +237,6 @@ namespace evrirex.Tests
 
         public const string PayKey = "PAYKEY10001";
         public static PayServer.Server Server;
-
-        public static int FreePort()
-        {
-            TcpListener t = new TcpListener(IPAddress.Loopback, 0);
-            t.Start();
-            int port = ((IPEndPoint)t.LocalEndpoint).Port;
-            t.Stop();
-            return port;
-        }
 
         // 服务器替代品在本进程内启动，配置行指向它（与激活后的配置相同）
         public static void StartServer()

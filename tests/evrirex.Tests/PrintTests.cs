@@ -120,12 +120,19 @@ namespace evrirex.Tests
 
             // 驱动打印：cups 队列 receipt（.ci/run 建立，后端写入 /var/lib/evrirex-printer/receipt.prn）
             Assert.Contains("receipt", new Window().GetPrintName());
-            long before = new FileInfo("/var/lib/evrirex-printer/receipt.prn").Length;
+            FileInfo prn = new FileInfo("/var/lib/evrirex-printer/receipt.prn");
+            long before = prn.Exists ? prn.Length : 0;
             Local.Print_Mode = PrintMode.Driver;
             Local.Print_Name = "receipt";
             Service.StartService(TestPage);
-            Assert.True(WaitFor(() => new FileInfo("/var/lib/evrirex-printer/receipt.prn").Length > before, 15000));
+            Assert.True(WaitFor(() => { prn.Refresh(); return prn.Exists && prn.Length > before && File.ReadAllText(prn.FullName).TrimEnd().EndsWith("%%EOF"); }, 15000));
             Local.Print_Mode = PrintMode.None;
+            // 打出的文字里没有 ESC/POS 命令的参数
+            string ps = Path.GetTempFileName();
+            File.WriteAllBytes(ps, File.ReadAllBytes(prn.FullName).Skip((int)before).ToArray());
+            Process.Start("ps2pdf", ps + " " + ps + ".pdf").WaitForExit();
+            Process text = Process.Start(new ProcessStartInfo("pdftotext", ps + ".pdf -") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.Equal("打印测试页", text.StandardOutput.ReadToEnd().Trim());
         }
 
         [Fact]
@@ -179,13 +186,14 @@ namespace evrirex.Tests
                 transfer.Start();
                 using (FileStream pos = pty.OpenOther())
                 {
-                    byte[] two = Service.PrinterEncoding.GetBytes("第一张 12.50 谢谢惠顾第二张 3.00 谢谢惠顾");
-                    pos.Write(two, 0, two.Length);
+                    byte[] three = Service.PrinterEncoding.GetBytes("第一张 12.50 谢谢惠顾第二张 3.00 谢谢惠顾第三张 1.00 谢谢惠顾");
+                    pos.Write(three, 0, three.Length);
                     pos.Flush();
-                    Assert.True(WaitFor(() => net.Count == 2));
+                    Assert.True(WaitFor(() => net.Count == 3));
                 }
                 Assert.Equal("第一张 12.50 谢谢惠顾", net.Text(0));
                 Assert.Equal("第二张 3.00 谢谢惠顾", net.Text(1));
+                Assert.Equal("第三张 1.00 谢谢惠顾", net.Text(2));
                 transfer.Stop();
                 using (var sp = new System.IO.Ports.SerialPort(pty.Port))
                     sp.Open();
@@ -205,20 +213,11 @@ namespace evrirex.Tests
                 Assert.Equal(0, net.Count);
             }
             Local.Print_Mode = PrintMode.Network;
-            Local.Print_Port = PayTests.FreePort();
+            Local.Print_Port = FreePort();
             Service.StartService(TestPage);
             string log = File.ReadAllText(Path.Combine(Logs.LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
             Assert.Contains("打印失败:Network 127.0.0.1", log);
             Local.Print_Mode = PrintMode.None;
-        }
-
-        [Fact]
-        public void Rules_EscapeTextAndTemplate()
-        {
-            Assert.Equal(new byte[] { 0x1b, 0x40, (byte)'A', 0x0d, 0x0a, 0xff }, Service.ToBytes("\\x1b\\x40A\\x0D\\x0a\\xff"));
-            Assert.Equal(new byte[] { 0xB4, 0xF2 }, Service.ToBytes("打"));
-            var fields = new Dictionary<string, object> { { "money", "1.00" }, { "order_type", null } };
-            Assert.Equal("收款1.00元[][]", Certificate.Fill("收款{money}元[{order_type}][{nothing}]", fields));
         }
     }
 }

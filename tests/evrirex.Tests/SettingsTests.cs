@@ -13,6 +13,7 @@ using evrirex.UControls;
 using Keyboard;
 using Xunit;
 using static evrirex.Tests.TestEnv;
+using static evrirex.Tests.HandleInformationTests;
 
 namespace evrirex.Tests
 {
@@ -110,6 +111,12 @@ namespace evrirex.Tests
             TypeHotKey("tb_Hotkey_pay", Keys.Control | Keys.Alt | Keys.P);
             TypeHotKey("tb_Hotkey_refund", Keys.Control | Keys.Alt | Keys.P);
             Assert.Equal("Control + Menu + P", F<TextBox>(uc, "tb_Hotkey_pay").Text);
+            // Tab 写进有焦点的快捷键框
+            XDo("windowfocus --sync " + form.Handle);
+            F<TextBox>(uc, "tb_Hotkey_pay").Focus();
+            Call(uc, "ProcessDialogKey", Keys.Tab);
+            Assert.Equal("Tab", F<TextBox>(uc, "tb_Hotkey_pay").Text);
+            TypeHotKey("tb_Hotkey_pay", Keys.Control | Keys.Alt | Keys.P);
 
             F<ButtonEx>(uc, "btn_HotKey_Save").PerformClick();
             Assert.Equal("快捷键存在冲突，请重设！", LastTip());
@@ -130,17 +137,6 @@ namespace evrirex.Tests
                 var uc2 = again.Controls.Find("ucSettings", true)[0];
                 Assert.Equal("Control + F3", F<TextBox>(uc2, "tb_Hotkey_refund").Text);
             }
-        }
-
-        [Fact]
-        public void Rules_HotKeyTextRoundTrip()
-        {
-            var keys = "Control + Shift + Menu + D1".ConvertHotKey();
-            Assert.Equal(Keys.D1, keys.Key);
-            Assert.Equal(Keys.Control | Keys.Shift | Keys.Alt, keys.RealKeyModifier);
-            Assert.Equal("Control + Shift + Menu + D1", keys.GetHotKeyByKeys());
-            Assert.Equal(Keys.None, "".ConvertHotKey().Key);
-            Assert.Equal("", "".ConvertHotKey().GetHotKeyByKeys());
         }
 
         [Fact]

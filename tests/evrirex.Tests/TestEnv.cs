@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -42,6 +45,23 @@ namespace evrirex.Tests
                 System.Threading.Thread.Sleep(20);
             }
             return done();
+        }
+
+        // 今天的日志
+        public static string LogText()
+        {
+            string file = Path.Combine(Logs.LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+
+        // 本机一个空闲的端口
+        public static int FreePort()
+        {
+            TcpListener t = new TcpListener(IPAddress.Loopback, 0);
+            t.Start();
+            int port = ((IPEndPoint)t.LocalEndpoint).Port;
+            t.Stop();
+            return port;
         }
 
         // 最近一条自动关闭的提示

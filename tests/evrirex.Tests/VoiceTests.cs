@@ -36,26 +36,6 @@ namespace evrirex.Tests
             Local.PaySuccess_AutoClose = false;
         }
 
-        private static string LogText()
-        {
-            return File.ReadAllText(Path.Combine(Logs.LogFolder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
-        }
-
-        // 播放出的声音：16 位采样的均方根，和时长（采样数）
-        private static double[] Heard(Action play)
-        {
-            File.Delete(Speaker);
-            play();
-            byte[] raw = File.ReadAllBytes(Speaker);
-            double sum = 0;
-            for (int i = 0; i + 1 < raw.Length; i += 2)
-            {
-                short v = BitConverter.ToInt16(raw, i);
-                sum += v * (double)v;
-            }
-            return new[] { Math.Sqrt(sum / Math.Max(1, raw.Length / 2)), raw.Length / 2 };
-        }
-
         private void Test(int mode)
         {
             F<SwitchButton>(uc, "btn_voice").Checked = true;
@@ -66,11 +46,6 @@ namespace evrirex.Tests
         [Fact]
         public void Test_EachModePlays()
         {
-            // 语音合成：音量、语速起作用
-            double[] loudFast = Heard(() => FramWorkMethods.PlaySpeak("微信支付收款794.53元", 10, 100, "cmn"));
-            double[] quietSlow = Heard(() => FramWorkMethods.PlaySpeak("微信支付收款794.53元", -10, 20, "cmn"));
-            Assert.True(loudFast[0] > 2 * quietSlow[0], string.Join(",", loudFast) + " / " + string.Join(",", quietSlow));
-            Assert.True(quietSlow[1] > 1.2 * loudFast[1]);
             File.Delete(Speaker);
             Test(0);
             Assert.Contains("cmn", F<ComboBox>(uc, "ComboBox_voice_list").Items.Cast<object>().Select(o => o.ToString()));

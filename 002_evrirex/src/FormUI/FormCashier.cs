@@ -55,6 +55,7 @@ namespace evrirex.FormUI
             this.Controls.Add(lb_status);
             if (Local.Goods != null && Local.Goods.Length > 0)
                 AddGoods();
+            ProtectMoney();
             this.ActiveControl = string.IsNullOrEmpty(tb_money.Text) ? tb_money : tb_code;
             MoneyRec.Service.AmountChanged += Service_AmountChanged;
             this.FormClosed += (s, e) => MoneyRec.Service.AmountChanged -= Service_AmountChanged;
@@ -68,7 +69,15 @@ namespace evrirex.FormUI
         private void Service_AmountChanged(string amount)
         {
             if (!this.IsDisposed && this.IsHandleCreated)
-                this.BeginInvoke(new Action(() => { if (!paying) tb_money.Text = amount; }));
+                this.BeginInvoke(new Action(() => { if (!paying) { tb_money.Text = amount; ProtectMoney(); } }));
+        }
+
+        //支付金额保护：识别到收银系统的金额时只收这个金额，金额不能修改
+        private void ProtectMoney()
+        {
+            tb_money.ReadOnly = Local.Pay_Money_Protect && !string.IsNullOrEmpty(Local.Amount);
+            if (tb_money.ReadOnly)
+                tb_money.Text = Local.Amount;
         }
 
         //商品：点击选中，选中的商品进入订单明细
@@ -262,10 +271,11 @@ namespace evrirex.FormUI
             List<KeysModel> keys = orderType == "weixin" ? Local.Callback_Keyboard_WX : orderType == "alipay" ? Local.Callback_Keyboard_Ali : orderType == "unionpay" ? Local.Callback_Keyboard_Union : new List<KeysModel>();
             IntPtr target = posWindow;
             int interval = Local.Callback_Time;
+            if (target == IntPtr.Zero)
+                return;
             new Thread(() =>
             {
-                if (target != IntPtr.Zero)
-                    Keyboard.Native.SetForegroundWindow(target);
+                Keyboard.Native.SetForegroundWindow(target);
                 foreach (KeysModel k in keys)
                 {
                     Thread.Sleep(interval);
@@ -282,9 +292,12 @@ namespace evrirex.FormUI
             if (form == null)
             {
                 form = new FormCashier();
-                try { form.posWindow = Keyboard.Native.GetForegroundWindow(); }
+                //只记录别的程序的窗口（从本程序的窗口打开时没有收银系统可回放）
+                try { IntPtr foreground = Keyboard.Native.GetForegroundWindow(); if (Control.FromChildHandle(foreground) == null) form.posWindow = foreground; }
                 catch (Exception ex) { Logs.WriteLine(Logs.LogType.error, "GetForegroundWindow:{0}", ex.Message); }
             }
+            else
+                form.ProtectMoney();
             form.Show();
             form.Activate();
             return form;

@@ -15,6 +15,8 @@ namespace evrirex.FormUI
 
         protected Label lb_title;
         protected ContextMenuStrip menu;
+        //托盘图标：悬浮窗隐藏时菜单仍可打开
+        protected NotifyIcon tray;
         private Point mouseOffset;
         private bool dragging;
         private Timer timer;
@@ -38,7 +40,9 @@ namespace evrirex.FormUI
             menu.Items.Add("班结", null, (s, e) => FormShift.ShowSingle()).Name = "menu_shift";
             menu.Items.Add("上传日志", null, (s, e) => UploadLog()).Name = "menu_uploadlog";
             menu.Items.Add("设置", null, (s, e) => FormSettings.ShowSingle()).Name = "menu_settings";
-            menu.Items.Add("退出", null, (s, e) => Application.Exit()).Name = "menu_exit";
+            //退出前卸下键盘钩子，否则钩子线程让进程不能结束
+            menu.Items.Add("退出", null, (s, e) => { Keyboard.KeyBoardClass.Stop(); Application.Exit(); }).Name = "menu_exit";
+            tray = new NotifyIcon { Text = "收银助手", Icon = this.Icon, ContextMenuStrip = menu, Visible = true };
 
             lb_title = new Label
             {
@@ -180,6 +184,7 @@ namespace evrirex.FormUI
             if (disposing)
             {
                 timer.Dispose();
+                tray.Dispose();
                 MoneyRec.Service.AmountChanged -= Service_AmountChanged;
                 Keyboard.KeyBoardClass.HotKeyPressed -= KeyBoardClass_HotKeyPressed;
                 Keyboard.KeyBoardClass.CodeScanned -= KeyBoardClass_CodeScanned;

@@ -17,6 +17,7 @@ namespace evrirex.FormUI
         protected TextBox tb_order;
         protected TextBox tb_money;
         protected TextBox tb_password;
+        protected Label lb_password;
         protected Button btn_refund;
         protected Label lb_status;
 
@@ -36,7 +37,8 @@ namespace evrirex.FormUI
             tb_money = new TextBox { Name = "tb_money", Location = new Point(100, 52), Width = 250 };
             this.Controls.Add(tb_money);
             bool needPassword = Local.Refund_Password_Enabled;
-            this.Controls.Add(new Label { Text = "退款密码", Location = new Point(20, 92), AutoSize = true, Visible = needPassword });
+            lb_password = new Label { Text = "退款密码", Location = new Point(20, 92), AutoSize = true, Visible = needPassword };
+            this.Controls.Add(lb_password);
             tb_password = new TextBox { Name = "tb_password", Location = new Point(100, 88), Width = 250, PasswordChar = '*', Visible = needPassword };
             this.Controls.Add(tb_password);
             btn_refund = new Button { Name = "btn_refund", Text = "退款", Location = new Point(100, 124), Width = 120, Height = 30 };
@@ -114,6 +116,8 @@ namespace evrirex.FormUI
         public static FormRefund ShowSingle()
         {
             FormRefund form = Application.OpenForms["FormRefund"] as FormRefund ?? new FormRefund();
+            //退款密码按当前设置显示（窗口可能在开关退款密码之前就已打开）
+            form.lb_password.Visible = form.tb_password.Visible = Local.Refund_Password_Enabled;
             form.Show();
             form.Activate();
             return form;

@@ -83,7 +83,7 @@ namespace evrirex.MoneyRec
         }
 
         //从一段客显内容里取金额（正则的 amount 组）
-        public static string MatchAmount(string text)
+        private static string MatchAmount(string text)
         {
             Match m = Regex.Match(text ?? "", Local.SerailMoitorSRegex);
             return m.Success && m.Groups["amount"].Success && m.Groups["amount"].Value.Length > 0 ? m.Groups["amount"].Value : null;

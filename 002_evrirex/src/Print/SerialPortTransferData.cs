@@ -74,10 +74,10 @@ namespace evrirex.Print
                     lastData = DateTime.Now;
                     if (!string.IsNullOrEmpty(endRegex))
                     {
-                        Match m = Regex.Match(Service.PrinterEncoding.GetString(buffer.ToArray()), endRegex);
-                        if (m.Success)
+                        //每张完整的小票单独转发；正则之后的内容属于下一张小票
+                        Match m;
+                        while ((m = Regex.Match(Service.PrinterEncoding.GetString(buffer.ToArray()), endRegex)).Success && m.Index + m.Length > 0)
                         {
-                            //正则之后的内容属于下一张小票
                             int end = Service.PrinterEncoding.GetByteCount(Service.PrinterEncoding.GetString(buffer.ToArray()).Substring(0, m.Index + m.Length));
                             Forward(end);
                         }

@@ -22,7 +22,7 @@ namespace evrirex.Print
         public static int NetworkTimeout = 3000;
 
         //文本中的 \x1b 等转义写法变为字节，其余文字按打印机编码
-        public static byte[] ToBytes(string content)
+        private static byte[] ToBytes(string content)
         {
             content = content ?? "";
             List<byte> bytes = new List<byte>();

@@ -1078,9 +1078,8 @@ namespace evrirex.Settings
         /// </summary>
         private static void Set_Callback_Keyboard(string name, List<Model.KeysModel> value)
         {
-            // An empty list returns without writing, so the previously stored keys stay. A null
-            // list throws on Count.
-            if (value.Count <= 0) return;
+            // An empty list is stored as an empty value, so cleared keys are not typed any more.
+            // A null list throws on Count.
             StringBuilder builder = new StringBuilder();
             for (int i = 0; i < value.Count; i++)
             {
