@@ -62,6 +62,9 @@ namespace evrirex.Tests
                 NotifyIcon tray = TestEnv.F<NotifyIcon>(fm, "tray");
                 Assert.True(tray.Visible);
                 Assert.NotNull(tray.ContextMenuStrip.Items["menu_settings"]);
+                // 在设置里重新打开
+                Local.FormPos_Visible = true;
+                Assert.True(TestEnv.WaitFor(() => fm.Visible));
             }
             Gvar.WriteProfileString("formpos_visible", "1");
         }
