@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using evrirex;
 using evrirex.FormUI;
-using evrirex.Model;
 using evrirex.Settings;
 using Xunit;
 

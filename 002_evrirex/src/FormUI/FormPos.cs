@@ -148,7 +148,7 @@ namespace evrirex.FormUI
         private void Timer_Tick(object sender, EventArgs e)
         {
             //隐藏启动后在设置里打开了悬浮窗：它不在 Application.OpenForms 里，设置找不到它，由这里显示
-            if (NeedShow || (Local.FormPos_Visible && !this.Visible))
+            if (NeedShow || (!this.Visible && Local.FormPos_Visible))
             {
                 NeedShow = false;
                 this.Show();
