@@ -575,8 +575,9 @@ intptr_t GetFocus(void)
     return focus;
 }
 
-/* 有 X 输入焦点的窗口（任何程序的）。是本程序的窗体时答它的 Handle：Mono 的窗体在 X 里是外框
- * 窗口加客户区子窗口，Handle 是后者，由 Hwnd.GetHandleFromWindow 换算 */
+/* 有 X 输入焦点的窗口（任何程序的）；焦点在根窗口时同 Windows 没有前台窗口，答 0。
+ * 是本程序的窗体时答它的 Handle：Mono 的窗体在 X 里是外框窗口加客户区子窗口，Handle 是后者，
+ * 由 Hwnd.GetHandleFromWindow 换算 */
 intptr_t GetForegroundWindow(void)
 {
     Window w;
@@ -584,7 +585,7 @@ intptr_t GetForegroundWindow(void)
     pthread_mutex_lock(&lock);
     XGetInputFocus(display(), &w, &revert);
     pthread_mutex_unlock(&lock);
-    if (w <= 1)
+    if (w <= 1 || w == root())
         return 0;
     void *(*method_from_name)(void *, const char *, int) = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
     void *(*runtime_invoke)(void *, void *, void **, void **) = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");

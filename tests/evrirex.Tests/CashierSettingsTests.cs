@@ -186,6 +186,11 @@ namespace evrirex.Tests
             Assert.True(F<Panel>(uc, "PanelLPT").Visible);
             Assert.False(F<Panel>(uc, "PanelSerialPort").Visible);
             Assert.Contains("LPT1", F<ComboBox>(uc, "ComboBox_LPT_List").Items.Cast<object>().Select(o => o.ToString()));
+            //再次显示时列表重新填充，已有的端口不被第一项替换
+            F<ComboBox>(uc, "ComboBox_LPT_List").Text = "/tmp/evrirex-lp0";
+            mode.SelectedIndex = 4;
+            mode.SelectedIndex = 3;
+            Assert.Equal("/tmp/evrirex-lp0", F<ComboBox>(uc, "ComboBox_LPT_List").Text);
 
             mode.SelectedIndex = 4;
             Assert.True(F<Panel>(uc, "PanelNetWork").Visible);

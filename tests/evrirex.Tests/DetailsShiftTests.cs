@@ -119,9 +119,9 @@ namespace evrirex.Tests
             string folder = Path.Combine(Path.GetTempPath(), "logs", "Logs", Gvar.Machine);
             string stored = Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             File.Delete(stored);
+            //悬浮窗隐藏启动（从未显示）时从托盘上传
             using (FormPos pos = new FormPos())
             {
-                pos.Show();
                 pos.UploadLog();
                 Assert.True(WaitFor(() => LastTip() == "日志上传成功"));
                 Assert.Contains("log upload test", File.ReadAllText(stored));

@@ -138,17 +138,20 @@ namespace evrirex.Tests
                 Local.Callback_Keyboard_WX = new List<KeysModel> { new KeysModel { Key = Keys.D1, RealKeyModifier = Keys.Alt }, new KeysModel { Key = Keys.Enter } };
                 Local.Callback_Time = 50;
                 Local.Callback_Enabled = true;
-                // 从本程序的悬浮窗打开：没有收银系统可回放
-                XDo("windowfocus --sync " + HandleInformation.API.GetParent(pos.Handle).ToInt64());
-                int sent = System.Text.RegularExpressions.Regex.Matches(LogText(), "清台按键已发送").Count;
-                FormCashier own = FormCashier.ShowSingle();
-                own.Controls["tb_money"].Text = "3.00";
-                own.Controls["tb_code"].Text = PayTests.WeChatCode;
-                ((Button)own.Controls["btn_pay"]).PerformClick();
-                Assert.True(WaitFor(() => own.Controls["lb_status"].Text.StartsWith("支付成功")));
-                WaitFor(() => false, 500);
-                Assert.Equal(sent, System.Text.RegularExpressions.Regex.Matches(LogText(), "清台按键已发送").Count);
-                own.Close();
+                // 从本程序的悬浮窗打开，或焦点在根窗口（关掉有焦点的窗口后）：没有收银系统可回放
+                foreach (long focus in new[] { HandleInformation.API.GetParent(pos.Handle).ToInt64(), XDefaultRootWindow(XOpenDisplay(IntPtr.Zero)).ToInt64() })
+                {
+                    XDo("windowfocus --sync " + focus);
+                    int sent = System.Text.RegularExpressions.Regex.Matches(LogText(), "清台按键已发送").Count;
+                    FormCashier own = FormCashier.ShowSingle();
+                    own.Controls["tb_money"].Text = "3.00";
+                    own.Controls["tb_code"].Text = PayTests.WeChatCode;
+                    ((Button)own.Controls["btn_pay"]).PerformClick();
+                    Assert.True(WaitFor(() => own.Controls["lb_status"].Text.StartsWith("支付成功")));
+                    WaitFor(() => false, 500);
+                    Assert.Equal(sent, System.Text.RegularExpressions.Regex.Matches(LogText(), "清台按键已发送").Count);
+                    own.Close();
+                }
 
                 XDo("windowfocus --sync " + win.ToInt64());
                 FormCashier cashier = FormCashier.ShowSingle();
@@ -166,6 +169,11 @@ namespace evrirex.Tests
                 term.Kill();
             }
         }
+
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
 
         private static IntPtr FindTitle(string title)
         {

@@ -141,11 +141,16 @@ namespace evrirex.Tests
         {
             Local.Amount = "12.50";
             Local.Pay_Money_Protect = true;
+            Local.Auto_Get_Money = true;
             using (FormCashier form = FormCashier.ShowSingle())
             {
                 Assert.True(((TextBox)form.Controls["tb_money"]).ReadOnly);
                 Assert.Equal("12.50", form.Controls["tb_money"].Text);
             }
+            //关掉自动获取金额后上次识别到的金额不再保护
+            Local.Auto_Get_Money = false;
+            using (FormCashier form = FormCashier.ShowSingle())
+                Assert.False(((TextBox)form.Controls["tb_money"]).ReadOnly);
             Local.Pay_Money_Protect = false;
             using (FormCashier form = FormCashier.ShowSingle())
                 Assert.False(((TextBox)form.Controls["tb_money"]).ReadOnly);

@@ -184,14 +184,16 @@ namespace evrirex.Tests
                 Local.Invoice_end_regex = "谢谢惠顾";
                 SerialPortTransferData transfer = new SerialPortTransferData();
                 transfer.Start();
+                //第一张带 GBK 解不出的图片字节
+                byte[] first = Service.PrinterEncoding.GetBytes("第一张 ").Concat(new byte[] { 0x81, 0x7F }).Concat(Service.PrinterEncoding.GetBytes(" 12.50 谢谢惠顾")).ToArray();
                 using (FileStream pos = pty.OpenOther())
                 {
-                    byte[] three = Service.PrinterEncoding.GetBytes("第一张 12.50 谢谢惠顾第二张 3.00 谢谢惠顾第三张 1.00 谢谢惠顾");
+                    byte[] three = first.Concat(Service.PrinterEncoding.GetBytes("第二张 3.00 谢谢惠顾第三张 1.00 谢谢惠顾")).ToArray();
                     pos.Write(three, 0, three.Length);
                     pos.Flush();
                     Assert.True(WaitFor(() => net.Count == 3));
                 }
-                Assert.Equal("第一张 12.50 谢谢惠顾", net.Text(0));
+                Assert.Equal(first, net.Jobs[0]);
                 Assert.Equal("第二张 3.00 谢谢惠顾", net.Text(1));
                 Assert.Equal("第三张 1.00 谢谢惠顾", net.Text(2));
                 transfer.Stop();

@@ -72,10 +72,10 @@ namespace evrirex.FormUI
                 this.BeginInvoke(new Action(() => { if (!paying) { tb_money.Text = amount; ProtectMoney(); } }));
         }
 
-        //支付金额保护：识别到收银系统的金额时只收这个金额，金额不能修改
+        //支付金额保护：正在识别收银系统的金额时只收识别到的金额，金额不能修改
         private void ProtectMoney()
         {
-            tb_money.ReadOnly = Local.Pay_Money_Protect && !string.IsNullOrEmpty(Local.Amount);
+            tb_money.ReadOnly = Local.Pay_Money_Protect && Local.Auto_Get_Money && !string.IsNullOrEmpty(Local.Amount);
             if (tb_money.ReadOnly)
                 tb_money.Text = Local.Amount;
         }

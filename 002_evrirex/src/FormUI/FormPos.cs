@@ -110,6 +110,9 @@ namespace evrirex.FormUI
         //上传今天的日志
         public void UploadLog()
         {
+            //隐藏启动时悬浮窗还没有句柄，结果提示要经它回到界面线程
+            if (!this.IsHandleCreated)
+                this.CreateHandle();
             new System.Threading.Thread(() =>
             {
                 string msg;

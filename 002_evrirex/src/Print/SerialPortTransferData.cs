@@ -78,7 +78,12 @@ namespace evrirex.Print
                         Match m;
                         while ((m = Regex.Match(Service.PrinterEncoding.GetString(buffer.ToArray()), endRegex)).Success && m.Index + m.Length > 0)
                         {
-                            int end = Service.PrinterEncoding.GetByteCount(Service.PrinterEncoding.GetString(buffer.ToArray()).Substring(0, m.Index + m.Length));
+                            //匹配结束处的字节位置：逐字节解码到那个字符为止（无法解码的字节重新编码后长度不同）
+                            byte[] bytes = buffer.ToArray();
+                            System.Text.Decoder decoder = Service.PrinterEncoding.GetDecoder();
+                            int end = 0;
+                            for (int chars = 0; chars < m.Index + m.Length && end < bytes.Length; end++)
+                                chars += decoder.GetChars(bytes, end, 1, new char[2], 0);
                             Forward(end);
                         }
                     }

@@ -585,6 +585,15 @@ namespace evrirex.UControls
             Print.Service.StartService(content);
         }
 
+        //重新填充列表，保留框里已有的值（加载的设置或输入的端口），为空时才选中第一项
+        private static void RefillList(ComboBox box, List<string> list)
+        {
+            string text = box.Text;
+            box.DataSource = list;
+            if (!string.IsNullOrEmpty(text))
+                box.Text = text;
+        }
+
         private void PanelWindow_VisibleChanged(object sender, EventArgs e)
         {
             var panel = sender as DSkin.Controls.DSkinPanel;
@@ -592,7 +601,7 @@ namespace evrirex.UControls
             {
                 // The printer list is rebuilt every time the panel is shown, so printers added
                 // since the last visit are listed.
-                this.ComboBox_Window_List.DataSource = new Window().GetPrintName();
+                RefillList(this.ComboBox_Window_List, new Window().GetPrintName());
             }
         }
 
@@ -603,8 +612,8 @@ namespace evrirex.UControls
             {
                 // Separate lists keep the printer port and the forward port selections
                 // independent.
-                this.ComboBox_Print_SerialPort_List.DataSource = new SerialPortPrint().GetPrintName();
-                this.cb_print_SerialPortTrans.DataSource = new SerialPortPrint().GetPrintName();
+                RefillList(this.ComboBox_Print_SerialPort_List, new SerialPortPrint().GetPrintName());
+                RefillList(this.cb_print_SerialPortTrans, new SerialPortPrint().GetPrintName());
             }
         }
 
@@ -613,10 +622,10 @@ namespace evrirex.UControls
             var panel = sender as DSkin.Controls.DSkinPanel;
             if (panel.Visible)
             {
-                this.ComboBox_LPT_List.DataSource = new LPTPrint().GetPrintName();
+                RefillList(this.ComboBox_LPT_List, new LPTPrint().GetPrintName());
                 // The parallel mode forward port is still a serial port, so it is filled from the
                 // serial list.
-                this.cb_print_LPTTrans.DataSource = new SerialPortPrint().GetPrintName();
+                RefillList(this.cb_print_LPTTrans, new SerialPortPrint().GetPrintName());
             }
         }
         private void ck_print_LPTTrans_CheckStateChanged(object sender, EventArgs e)
