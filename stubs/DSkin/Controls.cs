@@ -77,6 +77,8 @@ namespace DSkin.Controls
 
     public class DSkinCheckBox : CheckBox
     {
+        //同 .NET：代码设置 Checked 也引发 CheckStateChanged（Mono 的 CheckBox 这时只引发 CheckedChanged）
+        public new bool Checked { get { return base.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public Color CheckFlagColor { get; set; }
         public Color CheckFlagColorDisabled { get; set; }
         public Color CheckRectBackColorDisabled { get; set; }

@@ -176,6 +176,7 @@ namespace evrirex.Tests
             F<TabControl>(uc, "TabControlCashier").SelectedIndex = 2;
             ComboBox mode = F<ComboBox>(uc, "ComboBox_PrintMode");
             Local.Print_Mode = PrintMode.None;
+            mode.SelectedIndex = 0;
             using (PtyPair printer = new PtyPair(46))
             {
                 mode.SelectedIndex = 2;
@@ -186,11 +187,6 @@ namespace evrirex.Tests
             Assert.True(F<Panel>(uc, "PanelLPT").Visible);
             Assert.False(F<Panel>(uc, "PanelSerialPort").Visible);
             Assert.Contains("LPT1", F<ComboBox>(uc, "ComboBox_LPT_List").Items.Cast<object>().Select(o => o.ToString()));
-            //再次显示时列表重新填充，已有的端口不被第一项替换
-            F<ComboBox>(uc, "ComboBox_LPT_List").Text = "/tmp/evrirex-lp0";
-            mode.SelectedIndex = 4;
-            mode.SelectedIndex = 3;
-            Assert.Equal("/tmp/evrirex-lp0", F<ComboBox>(uc, "ComboBox_LPT_List").Text);
 
             mode.SelectedIndex = 4;
             Assert.True(F<Panel>(uc, "PanelNetWork").Visible);
@@ -213,6 +209,22 @@ namespace evrirex.Tests
                 Assert.True(WaitFor(() => net.Count == 1));
                 Assert.Contains("打印测试页", net.Text(0));
             }
+            //重新打开设置：列表重新填充后仍显示保存的打印端口，打印转发勾着时显示保存的转发端口
+            Local.Print_Mode = PrintMode.SerialPort;
+            Local.Print_Name = "/tmp/evrirex-lp0";
+            Local.Serialport_Transfer = true;
+            Local.Serialport_Transfer_Read_Port = "/tmp/evrirex-fw0";
+            using (FormSettings again = new FormSettings())
+            {
+                again.Show();
+                ucCashier reopened = (ucCashier)again.Controls.Find("ucCashier", true)[0];
+                ((TabControl)again.Controls["tabs"]).SelectedTab = (TabPage)reopened.Parent;
+                F<TabControl>(reopened, "TabControlCashier").SelectedIndex = 2;
+                Assert.Equal("/tmp/evrirex-lp0", F<ComboBox>(reopened, "ComboBox_Print_SerialPort_List").Text);
+                Assert.True(F<ComboBox>(reopened, "cb_print_SerialPortTrans").Visible);
+                Assert.Equal("/tmp/evrirex-fw0", F<ComboBox>(reopened, "cb_print_SerialPortTrans").Text);
+            }
+            Local.Serialport_Transfer = false;
             Local.Print_Mode = PrintMode.None;
         }
     }
