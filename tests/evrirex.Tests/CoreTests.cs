@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using evrirex;
 using evrirex.FormUI;
@@ -61,9 +62,23 @@ namespace evrirex.Tests
                 NotifyIcon tray = TestEnv.F<NotifyIcon>(fm, "tray");
                 Assert.True(tray.Visible);
                 Assert.NotNull(tray.ContextMenuStrip.Items["menu_settings"]);
-                // 在设置里重新打开
+                // 隐藏时识别到的金额，在设置里重新打开后显示在标题上
+                Local.Amount = null;
+                typeof(MoneyRec.Service).GetMethod("SetAmount", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "12.50" });
                 Local.FormPos_Visible = true;
                 Assert.True(TestEnv.WaitFor(() => fm.Visible));
+                Assert.Equal("收银助手 ¥12.50", TestEnv.F<Label>(fm, "lb_title").Text);
+                Local.Amount = null;
+            }
+            // 隐藏启动后托盘 退出：托盘图标随之释放，不留给结束时的终结器
+            Gvar.WriteProfileString("formpos_visible", "0");
+            using (FormPos fm = new FormPos())
+            {
+                fm.Show();
+                bool released = false;
+                TestEnv.F<NotifyIcon>(fm, "tray").Disposed += (s, e) => released = true;
+                TestEnv.F<ContextMenuStrip>(fm, "menu").Items["menu_exit"].PerformClick();
+                Assert.True(released);
             }
             Gvar.WriteProfileString("formpos_visible", "1");
         }

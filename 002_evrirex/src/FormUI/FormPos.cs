@@ -40,8 +40,8 @@ namespace evrirex.FormUI
             menu.Items.Add("班结", null, (s, e) => FormShift.ShowSingle()).Name = "menu_shift";
             menu.Items.Add("上传日志", null, (s, e) => UploadLog()).Name = "menu_uploadlog";
             menu.Items.Add("设置", null, (s, e) => FormSettings.ShowSingle()).Name = "menu_settings";
-            //退出前卸下键盘钩子，否则钩子线程让进程不能结束
-            menu.Items.Add("退出", null, (s, e) => { Keyboard.KeyBoardClass.Stop(); Application.Exit(); }).Name = "menu_exit";
+            //退出前卸下键盘钩子、释放托盘图标（隐藏启动的悬浮窗不在 OpenForms 里，不随 Exit 释放），否则进程不能结束
+            menu.Items.Add("退出", null, (s, e) => { Keyboard.KeyBoardClass.Stop(); tray.Dispose(); Application.Exit(); }).Name = "menu_exit";
             tray = new NotifyIcon { Text = "收银助手", Icon = this.Icon, ContextMenuStrip = menu, Visible = true };
 
             lb_title = new Label
@@ -154,6 +154,9 @@ namespace evrirex.FormUI
             if (NeedShow || (!this.Visible && Local.FormPos_Visible))
             {
                 NeedShow = false;
+                //隐藏期间识别到的金额
+                if (Local.Amount != null)
+                    lb_title.Text = "收银助手 ¥" + Local.Amount;
                 this.Show();
                 this.Activate();
             }
