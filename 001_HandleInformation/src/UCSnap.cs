@@ -54,6 +54,7 @@ namespace HandleInformation
 		FrmShowRect frmRect;
 		IntPtr hwnd;
 		IntPtr childHwnd = IntPtr.Zero;
+		Cursor snapCursor;
 
 		private void UCSnap_MouseDown(object sender, MouseEventArgs e)
 		{
@@ -71,7 +72,10 @@ namespace HandleInformation
 					// Capture keeps MouseMove and MouseUp coming to this control while the pointer
 					// is over other applications' windows.
 					API.SetCapture(Handle);
-					Cursor.Current = new Cursor(new MemoryStream(ResourceAccessor.GetBytes()));
+					//光标只创建一次，每次选择都用它
+					if (snapCursor == null)
+						snapCursor = new Cursor(new MemoryStream(ResourceAccessor.GetBytes()));
+					Cursor.Current = snapCursor;
 					isSelecting = true;
 					handle = IntPtr.Zero;
 					// Closing the outline form on MouseUp disposes it, so a new one is created for

@@ -131,6 +131,12 @@ namespace evrirex
             {
                 if (!DownLoadFile())
                     return;
+                //下载后再校验一次，MD5 不符的模块不加载
+                if (Security.MD5Helper.GetMD5HashFromFile(module_file) != Settings.Local.Ali_NFC_Data.module_md5)
+                {
+                    Logs.WriteLine(Logs.LogType.error, "nfc module md5 mismatch, not loaded");
+                    return;
+                }
             }
             AliNFC = Assembly.LoadFrom(module_file);
             if (AliNFC == null)

@@ -30,6 +30,12 @@ namespace evrirex
 
             bool isNewMutext;
             Mutex mutex = new System.Threading.Mutex(true, mutexName, out isNewMutext);
+            //重启时等旧实例退出、释放互斥量
+            if (!isNewMutext && args == "restart")
+            {
+                try { isNewMutext = mutex.WaitOne(10000); }
+                catch (AbandonedMutexException) { isNewMutext = true; }
+            }
             if (!isNewMutext)
             {
                 MessageBox.Show("程序已运行,请勿重复启动! -1");
@@ -92,6 +98,8 @@ namespace evrirex
 
             Application.Run();
            
+            //互斥量要活到程序结束，不被回收释放
+            GC.KeepAlive(mutex);
             return 0;
         }
 

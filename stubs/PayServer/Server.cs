@@ -309,21 +309,15 @@ namespace PayServer
             return new JObject { { "result_code", "fail" }, { "result_msg", msg } };
         }
 
-        //表单值未做 URL 编码：不像 "键=" 开头的片段属于上一个值
+        //application/x-www-form-urlencoded：键=值，以 & 分隔，值经 URL 编码
         public static Dictionary<string, string> ParseForm(string text)
         {
             Dictionary<string, string> form = new Dictionary<string, string>();
-            string last = null;
             foreach (string piece in text.Split('&'))
             {
-                Match m = Regex.Match(piece, @"^([A-Za-z_]+)=(.*)$", RegexOptions.Singleline);
-                if (m.Success)
-                {
-                    last = m.Groups[1].Value;
-                    form[last] = m.Groups[2].Value;
-                }
-                else if (last != null)
-                    form[last] += "&" + piece;
+                int eq = piece.IndexOf('=');
+                if (eq > 0)
+                    form[piece.Substring(0, eq)] = Uri.UnescapeDataString(piece.Substring(eq + 1).Replace('+', ' '));
             }
             return form;
         }

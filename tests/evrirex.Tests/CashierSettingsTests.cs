@@ -62,6 +62,11 @@ namespace evrirex.Tests
                 Assert.Equal("XTerm:", Gvar.GetProfileString("get_money_info"));
                 Assert.True(WaitFor(() => Local.Amount == "12.50"));
             }
+            // 有效选取之后又选了个取不到金额的窗口：保存时保留原来的句柄
+            using (XWindow other = new XWindow("abc", 600, 100))
+                Call(uc, "ucSnap1_FinishSelect", null, new HandleSelectedCompletedEventArgs(other.Handle, "Wrong:"));
+            SaveMoney(MoneyRecMode.WindowForm);
+            Assert.Equal("XTerm:", Gvar.GetProfileString("get_money_info"));
             // 收银系统重启：新句柄
             using (XWindow pos = new XWindow("30.00", 640, 140))
                 Assert.True(WaitFor(() => Local.Amount == "30.00"));
@@ -86,6 +91,15 @@ namespace evrirex.Tests
         [Fact]
         public void CustomerDisplay_AmountFromTextAndNothingFromNoAmount()
         {
+            //重新打开设置：超时框显示保存的值
+            Local.LedSerialPortTimeOut = 50;
+            using (FormSettings again = new FormSettings())
+            {
+                again.Show();
+                ucCashier reopened = (ucCashier)again.Controls.Find("ucCashier", true)[0];
+                ((TabControl)again.Controls["tabs"]).SelectedTab = (TabPage)reopened.Parent;
+                Assert.Equal("50", F<TextBox>(reopened, "tb_SerialPort_TimeOut").Text);
+            }
             using (PtyPair led = new PtyPair(43))
             {
                 F<ComboBox>(uc, "cb_money_recognize_mode").SelectedIndex = 1;

@@ -57,6 +57,8 @@ namespace evrirex.Tests
                 Call(grid, "OnKeyUp", new KeyEventArgs(Keys.Right));
                 Assert.Contains("第 2/2，10/页", page.Text);
                 Assert.Equal(10, grid.Rows.Count);
+                grid.DataTable = null;
+                Assert.Equal(10, grid.Rows.Count);
 
                 ((ComboBox)form.Controls["cb_status"]).SelectedIndex = 4;
                 form.Search();

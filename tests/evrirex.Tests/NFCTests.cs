@@ -42,6 +42,13 @@ namespace evrirex.Tests
         {
             if (!NFC.InitSuccess)
             {
+                // 下载到的模块与 module_md5 不符：不加载
+                File.Delete(Path.Combine(Folder, "ALI_NFC.dll"));
+                int seen = LogText().Length;
+                StartWithMd5("00000000000000000000000000000000");
+                Assert.True(WaitFor(() => LogText().Substring(seen).Contains("nfc module md5 mismatch"), 12000));
+                Assert.Null(NFC.AliNFC);
+
                 File.Delete(Path.Combine(Folder, "ALI_NFC.dll"));
                 StartWithMd5(Security.MD5Helper.GetMD5HashFromFile(PayServer.Server.ModuleFile));
                 Assert.True(WaitFor(() => NFC.InitSuccess, 12000));

@@ -54,7 +54,7 @@ namespace evrirex.Tests
         [Fact]
         public void Pay_CashierWindowPaysAndServerKeepsOrder()
         {
-            Local.Goods = new[] { new Model.Goods { goods_code = "6901754141008", goods_name = "水", goods_price = "2.00", count = 1 } };
+            Local.Goods = new[] { new Model.Goods { goods_code = "6901754141008", goods_name = "水&茶+1", goods_price = "2.00", count = 1 } };
             using (FormCashier form = new FormCashier())
             {
                 form.Show();
@@ -82,6 +82,7 @@ namespace evrirex.Tests
             Assert.Equal("weixin", order.order_type);
             Assert.Equal(1, order.status);
             Assert.Contains("6901754141008", order.detail);
+            Assert.Contains("\"水&茶+1\"", order.detail);
             Local.Goods = null;
         }
 

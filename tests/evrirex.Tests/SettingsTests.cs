@@ -116,6 +116,13 @@ namespace evrirex.Tests
             F<TextBox>(uc, "tb_Hotkey_pay").Focus();
             Call(uc, "ProcessDialogKey", Keys.Tab);
             Assert.Equal("Tab", F<TextBox>(uc, "tb_Hotkey_pay").Text);
+            // 其他输入框里的 Tab 不改它的内容
+            F<TabControl>(uc, "TabControlCashier").SelectedIndex = 2;
+            F<TextBox>(uc, "tb_network_ip").Text = "127.0.0.1";
+            F<TextBox>(uc, "tb_network_ip").Focus();
+            Call(uc, "ProcessDialogKey", Keys.Tab);
+            Assert.Equal("127.0.0.1", F<TextBox>(uc, "tb_network_ip").Text);
+            F<TabControl>(uc, "TabControlCashier").SelectedIndex = 1;
             TypeHotKey("tb_Hotkey_pay", Keys.Control | Keys.Alt | Keys.P);
 
             F<ButtonEx>(uc, "btn_HotKey_Save").PerformClick();

@@ -61,7 +61,7 @@ namespace evrirex.Http
 
         public static int GetVoice(string text, out string sRet, out string errMsg)
         {
-            int code = ApiBase.GetVoice(Settings.Center.Pay_Host, "text=" + text + "&type=wav", out sRet, out errMsg);
+            int code = ApiBase.GetVoice(Settings.Center.Pay_Host, "text=" + Uri.EscapeDataString(text) + "&type=wav", out sRet, out errMsg);
             return code;
         }
 
@@ -108,11 +108,11 @@ namespace evrirex.Http
 				traceNo,
 				money,
 				authCode,
-				goodsMsg,
+				Uri.EscapeDataString(goodsMsg),
 				device,
                 "api",
                 p4,
-				detail,
+				Uri.EscapeDataString(detail),
                 evrirex_order_id,
                 evrirex_status,
                 orderType,
@@ -123,7 +123,7 @@ namespace evrirex.Http
             int code = ApiBase.Pay(Settings.Center.Pay_Host, p, out sRet, out errMsg);
 			if (code != 1)
 			{
-				return string.Format("{{\"return_code\":\"neterror\",\"error_msg\":\"{0}\"}}", errMsg);
+				return string.Format("{{\"return_code\":\"neterror\",\"error_msg\":{0}}}", JsonConvert.ToString(errMsg));
 			}
 			return sRet;
 		}
@@ -148,7 +148,7 @@ namespace evrirex.Http
             int code = ApiBase.Query(Settings.Center.Pay_Host, p, out sRet, out errMsg);
 			if (code != 1)
 			{
-				return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":\"{0}\"}}", errMsg);
+				return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":{0}}}", JsonConvert.ToString(errMsg));
 			}
 			return sRet;
 		}
@@ -186,7 +186,7 @@ namespace evrirex.Http
             int code = ApiBase.Refund(Settings.Center.Pay_Host, p, out sRet, out errMsg);
 			if (code != 1)
 			{
-				return string.Format("{{\"status\":\"neterror\",\"error_msg\":\"{0}\"}}", errMsg);
+				return string.Format("{{\"status\":\"neterror\",\"error_msg\":{0}}}", JsonConvert.ToString(errMsg));
 			}
 			return sRet;
 		}
@@ -205,7 +205,7 @@ namespace evrirex.Http
             int code = ApiBase.SearchOrders(Settings.Center.Query_Host, p, out sRet, out errMsg);
             if (code != 1)
             {
-                return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":\"{0}\"}}", errMsg);
+                return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":{0}}}", JsonConvert.ToString(errMsg));
             }
             return sRet;
         }
@@ -224,7 +224,7 @@ namespace evrirex.Http
             int code = ApiBase.Createmerchantduty(Settings.Center.Query_Host, p, out sRet, out errMsg);
             if (code != 1)
             {
-                return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":\"{0}\"}}", errMsg);
+                return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":{0}}}", JsonConvert.ToString(errMsg));
             }
             return sRet;
         }
@@ -241,7 +241,7 @@ namespace evrirex.Http
             int code = ApiBase.Searchmerchantduty(Settings.Center.Query_Host, p, out sRet, out errMsg);
             if (code != 1)
             {
-                return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":\"{0}\"}}", errMsg);
+                return string.Format("{{\"result_code\":\"neterror\",\"error_msg\":{0}}}", JsonConvert.ToString(errMsg));
             }
             return sRet;
         }

@@ -240,10 +240,8 @@ namespace evrirex.Settings
             {
                 if (_autorun != value)
                 {
-                    _autorun = value;
-                    // The store flag is written before the registry is touched. If the registry
-                    // step fails, the store still says autorun is on or off.
-                    Gvar.WriteProfileString("autorun", Extension.TointFromBool(value));
+                    // The store flag is written only after the registry step succeeds, so it
+                    // never says autorun is on or off when the registry was not changed.
                     try
                     {
                         // The Run key under HKEY_LOCAL_MACHINE starts listed programs at login for
@@ -267,6 +265,8 @@ namespace evrirex.Settings
                         // Close is skipped if an earlier call throws. The key handle is then left
                         // for the garbage collector.
                         registry.Close();
+                        _autorun = value;
+                        Gvar.WriteProfileString("autorun", Extension.TointFromBool(value));
                     }
                     catch
                     { }

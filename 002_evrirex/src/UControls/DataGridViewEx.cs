@@ -129,7 +129,7 @@ namespace evrirex.UControls
         {
             set
             {
-                if (dt_Current != null)
+                if (value != null)
                 {
                     dt_Current = value;
                     this.dt_Current.TableName = "Custom_id";

@@ -158,6 +158,7 @@ namespace evrirex.UControls
             //串口
             if (Settings.Local.MoneyRecMode == MoneyRecMode.SerialportMonitor)
                 this.ComboBox_SerialPortList.Text = Settings.Local.Get_Money_Info; ;
+            this.tb_SerialPort_TimeOut.Text = Settings.Local.LedSerialPortTimeOut.ToString();
             //虚拟串口
             if (Settings.Local.MoneyRecMode == MoneyRecMode.VirtualSerialPort)
             {
@@ -277,14 +278,21 @@ namespace evrirex.UControls
         {
             this.lb_money_get.Visible = btn_auto_getmoney.Checked;
             this.cb_money_recognize_mode.Visible = btn_auto_getmoney.Checked;
-            // Only hiding is handled here. Turning the switch back on leaves the panels hidden
-            // until the mode is chosen again.
+            // Turning the switch off hides the mode panels; turning it on shows the chosen
+            // mode's panel again.
             if (!btn_auto_getmoney.Checked)
             {
                 this.panel_MoneyRec_Handle.Visible = false;
                 this.panel_MoneyRec_SerialPort.Visible = false;
                 this.panel_MoneyRec_VirtualSerialPort.Visible = false;
                 this.host_Search.Visible = false;
+            }
+            else
+            {
+                this.panel_MoneyRec_Handle.Visible = this.cb_money_recognize_mode.SelectedIndex == 0;
+                this.panel_MoneyRec_SerialPort.Visible = this.cb_money_recognize_mode.SelectedIndex == 1;
+                this.panel_MoneyRec_VirtualSerialPort.Visible = this.cb_money_recognize_mode.SelectedIndex == 2;
+                this.host_Search.Visible = this.cb_money_recognize_mode.SelectedIndex == 3;
             }
         }
         private void cb_money_recognize_mode_SelectedIndexChanged(object sender, EventArgs e)
@@ -333,6 +341,7 @@ namespace evrirex.UControls
         {
             HandleInfo = new Information();
             HandleInfo.SetValue(e.Handle, e.LevelIndex);
+            Get_Text_FinishSelect = false;
             string text;
             // First checks that the handle's text can be read at all (false). Then it checks that
             // the text is a valid amount (true). This tells "handle not readable" apart from
@@ -343,7 +352,7 @@ namespace evrirex.UControls
                 {
                     this.lb_Handle_amount.Text = "金额获取成功:" + text;
                     // Only a valid amount lets Save store the handle. A failed or non-amount pick
-                    // leaves the flag as it was before.
+                    // clears the flag, so Save keeps the stored handle.
                     Get_Text_FinishSelect = true;
                 }
                 else
@@ -463,9 +472,9 @@ namespace evrirex.UControls
                     Settings.Local.Print_Port = this.tb_Print_NetWork_Port.Text.ToInt(9100);
                     break;
             }
-            // Serialport_Transfer is one shared setting for both serial and parallel mode. A tick
-            // left in the panel of the mode that is not selected still turns transfer on.
-            if (this.ck_print_LPTTrans.Checked || this.ck_print_SerialPortTrans.Checked)
+            // Serialport_Transfer is one shared setting for both serial and parallel mode. Only
+            // the tick in the panel of the selected mode turns transfer on.
+            if ((selectedIndex == 3 && this.ck_print_LPTTrans.Checked) || (selectedIndex == 2 && this.ck_print_SerialPortTrans.Checked))
             {
                 Settings.Local.Serialport_Transfer = true;
             }

@@ -139,14 +139,16 @@ namespace evrirex.UControls
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            // Tab bypasses the base dialog handling and is written as the focused control's text,
-            // so a hotkey box can show "Tab" as its key.
+            // In a hotkey box Tab bypasses the base dialog handling and is written as the box's
+            // text, so the box can show "Tab" as its key. Elsewhere Tab moves the focus as usual.
             if (keyData == Keys.Tab)
             {
                 IntPtr intPtr = Native.GetFocus();
                 if (intPtr != IntPtr.Zero)
                 {
                     Control control = Control.FromChildHandle(intPtr);
+                    if (control == null || !control.Name.StartsWith("tb_Hotkey"))
+                        return base.ProcessDialogKey(keyData);
                     control.Text = "Tab";
 
                 }
@@ -177,15 +179,16 @@ namespace evrirex.UControls
 
         private void btn_network_test_Click(object sender, EventArgs e)
         {
-            // The request runs on a worker thread so the 5000 ms timeout does not block the UI.
-            // Control text is read and written through Invoke.
+            // The boxes are checked on the UI thread before the worker starts. The request runs
+            // on a worker thread so the 5000 ms timeout does not block the UI. Control text is
+            // read and written through Invoke.
+            if (!RexProxy())
+            {
+                MessageBox.Show(this, "不是合法的IP地址或者端口");
+                return;
+            }
             new Thread(() =>
             {
-                if (!RexProxy())
-                {
-                    MessageBox.Show(this, "不是合法的IP地址或者端口");
-                    return;
-                }
                 string ip = string.Empty;
                 string port = string.Empty;
                 this.Invoke(new Action(() =>

@@ -115,8 +115,10 @@ namespace evrirex.UControls
             Settings.Local.Voice_Enabled = btn_voice.Checked;
             int index = ComboBox_Voice_Mode.SelectedIndex;
             // The mode is stored by list position: 0 TTS, 1 file playback, 2 network playback, in
-            // the designer's item order.
-            Settings.Local.Voice_Mode = (VOICE_MODE)index;
+            // the designer's item order. With no mode chosen (announcements off at load leaves
+            // the list unset) the stored mode is kept.
+            if (index >= 0)
+                Settings.Local.Voice_Mode = (VOICE_MODE)index;
 
             // Speed, volume and voice are stored only for TTS; other modes leave the earlier
             // values as they were.
@@ -134,14 +136,16 @@ namespace evrirex.UControls
         {
             // Runs on a background thread so playback does not block the panel, and so an
             // unfinished announcement never keeps the process alive on exit. The mode, speed,
-            // volume and voice are read when the thread runs, not when the button is clicked.
+            // volume and voice are read on the UI thread when the button is clicked.
+            int index = ComboBox_Voice_Mode.SelectedIndex;
+            int rate = TrackBarSpeed.Value, volume = TrackBarVoice.Value;
+            string voice = ComboBox_voice_list.Text;
             new Thread(() =>
             {
-                int index = ComboBox_Voice_Mode.SelectedIndex;
                 switch (index)
                 {
                     case 0:
-                        FramWorkMethods.PlaySpeak("微信支付收款794.53元", TrackBarSpeed.Value, TrackBarVoice.Value, ComboBox_voice_list.Text);
+                        FramWorkMethods.PlaySpeak("微信支付收款794.53元", rate, volume, voice);
                         break;
                     case 1:
                         List<string> list = new List<string>();
