@@ -140,7 +140,7 @@ namespace evrirex.UControls
         protected override bool ProcessDialogKey(Keys keyData)
         {
             // In a hotkey box Tab bypasses the base dialog handling and is written as the box's
-            // text, so the box can show "Tab" as its key. Elsewhere Tab moves the focus as usual.
+            // text, so the box can show "Tab" as its key. Elsewhere Tab gets the base handling.
             if (keyData == Keys.Tab)
             {
                 IntPtr intPtr = Native.GetFocus();
