@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using evrirex.Commons;
-using evrirex.Entitys;
 
 namespace evrirex.UControls
 {
