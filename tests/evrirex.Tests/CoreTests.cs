@@ -35,7 +35,7 @@ namespace evrirex.Tests
         public void Profile_UpsertKeepsOneRowAndMissingKeyIsEmpty()
         {
             Gvar.WriteProfileString("test_key", "a");
-            Gvar.WriteProfileString("test_key", (object)12);
+            Gvar.WriteProfileString("test_key", 12);
             var tb = SQLiteHelper.GetTableText("select value from config where name='test_key'", null);
             Assert.Single(tb.Rows);
             Assert.Equal(12, Gvar.GetProfileInt("test_key", 0));

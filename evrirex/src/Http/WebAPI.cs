@@ -278,11 +278,7 @@ namespace evrirex.Http
         private static byte[] MultipartFormDataPost(Dictionary<string,object> postParameters)
         {
             formDataBoundary = string.Format("----------{0:N}", Guid.NewGuid());
-            string contentType = "multipart/form-data; boundary=" + formDataBoundary;
-
-            byte[] formData = GetMultipartFormData(postParameters, formDataBoundary);
-
-            return formData;
+            return GetMultipartFormData(postParameters, formDataBoundary);
         }
 
         private static byte[] GetMultipartFormData(Dictionary<string, object> postParameters, string boundary)

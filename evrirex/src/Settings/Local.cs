@@ -796,7 +796,7 @@ namespace evrirex.Settings
                     _proxy_port = value;
                     // This is the only setter that passes a boxed int rather than a string. It
                     // relies on WriteProfileString having an object overload.
-                    Gvar.WriteProfileString("proxy_port", (object)value);
+                    Gvar.WriteProfileString("proxy_port", value);
                 }
             }
         }
