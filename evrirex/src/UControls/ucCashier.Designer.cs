@@ -6,6 +6,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
+using evrirex.Commons;
+using evrirex.Entitys;
 
 namespace evrirex.UControls
 {
